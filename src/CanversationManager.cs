@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// ScriptableObject with no fields or behaviour.
+/// </summary>
+public class CanversationManager : ScriptableObject {
+
+}

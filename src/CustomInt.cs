@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class CustomInt : Interaction {
+
+	public override void Interact ()
+	{
+
+		// Cycles OnTopSlot: Eagle becomes Dragon, any other non-empty value is cleared. When it is
+		// empty, string 1 is written instead.
+		if (GameManager.VarManager.GetString("OnTopSlot") == string.Empty) {
+
+			print(GameManager.VarManager.GetString(1));
+
+			GameManager.VarManager.SetString(1,"Eagle");
+
+		} else if(GameManager.VarManager.GetString("OnTopSlot") == "Eagle") {
+
+			print("Eagle");
+
+			GameManager.VarManager.SetString("OnTopSlot","Dragon");
+
+		}else GameManager.VarManager.SetString ("OnTopSlot", string.Empty);
+
+
+	}
+
+
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+public class DefaultInt : Interaction
+{
+    public Interaction i;
+    public string G_var;
+    public string Scene;
+    /// <summary>
+    /// When the flag is set, switches to Scene; otherwise runs the fallback interaction.
+    /// </summary>
+    public override void Interact()
+    {
+        if(GameManager.VariableManager.GetBool(G_var))
+        {
+            GameManager.SceneSwitch(Scene);
+        }
+        else
+        {
+            i.Interact();
+        }
+    }
+}

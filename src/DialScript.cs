@@ -1,0 +1,62 @@
+using UnityEngine;
+
+
+/// <summary>
+/// Pins must slide in a chain: each entering pin's previousPin has to be the last pin slid, or
+/// none.
+/// </summary>
+public class DialScript : MonoBehaviour
+{
+    private Transform pin;
+    private PinScript ppin;
+    public Interaction interaction;
+	public Interaction j;
+    public AudioClip pinSound;
+
+    private void CheckPuzzle()
+    {
+        GameObject[] go = GameObject.FindGameObjectsWithTag("Pin");
+        for (int i = 0; i < go.Length; i++)
+        {
+            // Any unslid pin means the puzzle is not finished.
+            if (!go[i].GetComponent<PinScript>().Slided)
+                return;
+        }
+        Invoke("runInt", .5f); 
+		GameManager.VarManager.SetBool("DialPuzzleDone", true);
+		GameManager.VarManager.SetInt("HintItr", 1);
+
+    }
+    
+    private void runInt(){
+        interaction.Interact();
+		j.Interact();
+        
+    }
+
+    void OnTriggerEnter2D(Collider2D col)
+    {
+        ppin = col.GetComponent<PinScript>();
+        if(ppin.Slided)
+            return;
+        // A pin in the wrong order resets every pin, so the sequence starts over.
+        if(ppin.previousPin == pin || ppin.previousPin == null)
+        {
+            // Moves the pin 0.2 units up its local axis to show it as slid.
+            col.transform.Translate(new Vector3(0f, .2f, 0f));
+            ppin.Slided = true;
+            pin = col.transform;
+            SoundManager.Instance.PlaySound(pinSound,false);
+            CheckPuzzle();
+        }else
+        {
+            GameObject[] go = GameObject.FindGameObjectsWithTag("Pin");
+            foreach(GameObject g in go)
+            {
+               
+                g.GetComponent<PinScript>().ResetPuzzle();
+            }
+        }
+    }
+
+}

@@ -1,0 +1,24 @@
+using UnityEngine;
+
+public class RoomStart : MonoBehaviour {
+
+    public string var1;
+    public string var2;
+
+    public Interaction i;
+	// Use this for initialization
+	void Start () {
+
+        // Runs i only in the state after PotUsed and before Eggused.
+        if (GameManager.VariableManager.GetBool("PotUsed") && !GameManager.VariableManager.GetBool("Eggused"))
+        {
+            i.Interact();
+        }
+
+    }
+
+	// Update is called once per frame
+	void Update () {
+		
+	}
+}

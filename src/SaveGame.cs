@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public class SaveGame : MonoBehaviour {
+
+
+	// Use this for initialization
+	void Start () {
+        SaveSystem.Save();
+    }
+}

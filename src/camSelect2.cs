@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class camSelect2 : Interaction {
+
+    public Interaction i;
+    public Interaction j;
+
+
+	public override void Interact(){
+		// Chooses i or j from "DaggerUsedOnSack" each time it is triggered.
+		if(GameManager.VariableManager.GetBool("DaggerUsedOnSack")){
+            i.Interact();
+        }
+        else {
+             j.Interact();
+        }
+	}
+	
+
+}
