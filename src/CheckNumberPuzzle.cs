@@ -40,7 +40,7 @@ public class CheckNumberPuzzle : MonoBehaviour
             print("puzzle done.....");
             // This uses VariableManager with the value before the name, unlike the VarManager
             // calls elsewhere.
-            GameManager.VariableManager.SetBool(true,"CabPuzzleDone");
+            GameManager.VarManager.SetBool("CabPuzzleDone", true);
             i.Interact();
         }
     }

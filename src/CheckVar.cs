@@ -10,7 +10,7 @@ public class CheckVar : Interaction
     /// </summary>
     public override void Interact()
     {
-        if(GameManager.VariableManager.GetBool(checkvar))
+        if(GameManager.VarManager.GetBool(checkvar))
         {
             i.SendMessage("Interact");
         } 

@@ -10,7 +10,7 @@ public class CheckVarNew : Interaction
     /// </summary>
     public override void Interact()
     {
-        if (GameManager.VariableManager.GetBool(checkvar))
+        if (GameManager.VarManager.GetBool(checkvar))
         {
             foreach(Interaction inter in i)
             {               

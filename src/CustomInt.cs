@@ -6,12 +6,12 @@ public class CustomInt : Interaction {
 	{
 
 		// Cycles OnTopSlot: Eagle becomes Dragon, any other non-empty value is cleared. When it is
-		// empty, string 1 is written instead.
+		// empty, Eagle is written.
 		if (GameManager.VarManager.GetString("OnTopSlot") == string.Empty) {
 
-			print(GameManager.VarManager.GetString(1));
+			print(GameManager.VarManager.GetString("OnTopSlot"));
 
-			GameManager.VarManager.SetString(1,"Eagle");
+			GameManager.VarManager.SetString("OnTopSlot","Eagle");
 
 		} else if(GameManager.VarManager.GetString("OnTopSlot") == "Eagle") {
 

@@ -10,7 +10,7 @@ public class DefaultInt : Interaction
     /// </summary>
     public override void Interact()
     {
-        if(GameManager.VariableManager.GetBool(G_var))
+        if(GameManager.VarManager.GetBool(G_var))
         {
             GameManager.SceneSwitch(Scene);
         }

@@ -13,7 +13,7 @@ public class EnableCollider : Interaction
     public override void Interact()
     {
         // varValue is overwritten here, so its Inspector value is never used.
-        varValue = GameManager.VariableManager.GetBool(checkVar);
+        varValue = GameManager.VarManager.GetBool(checkVar);
         if (varValue == false)
         {
             go.GetComponent<BoxCollider2D>().enabled = true;

@@ -12,7 +12,7 @@ public class EnableColliderSpider : Interaction
 
     public override void Interact()
     {
-        varValue = GameManager.VariableManager.GetBool(checkVar);
+        varValue = GameManager.VarManager.GetBool(checkVar);
         if (varValue)
         {
             // go must carry a BoxCollider2D, or this throws.

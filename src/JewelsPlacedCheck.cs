@@ -10,7 +10,7 @@ public class JewelsPlacedCheck : MonoBehaviour {
 
         // On room entry a finished puzzle is restored: the interaction runs and the slider becomes
         // draggable.
-        if (GameManager.VariableManager.GetBool("AllJewelsPlacedOnPuzzle") && GameManager.VariableManager.GetBool("LenseUsedOnSymbols"))
+        if (GameManager.VarManager.GetBool("AllJewelsPlacedOnPuzzle") && GameManager.VarManager.GetBool("LenseUsedOnSymbols"))
         {
             i.Interact();
             slider.GetComponent<SimpleDrag>().enabled = true;
@@ -22,17 +22,17 @@ public class JewelsPlacedCheck : MonoBehaviour {
 	void Update () {
 
         // Once both flags are set there is nothing left to track.
-        if (GameManager.VariableManager.GetBool("AllJewelsPlacedOnPuzzle") && GameManager.VariableManager.GetBool("LenseUsedOnSymbols"))
+        if (GameManager.VarManager.GetBool("AllJewelsPlacedOnPuzzle") && GameManager.VarManager.GetBool("LenseUsedOnSymbols"))
         {
             return;
         }
 
-        if (GameManager.VariableManager.GetBool("PinkJewelPlacedOnPuzzle") && 
-            GameManager.VariableManager.GetBool("BrownJewelPlacedOnPuzzle") && 
-            GameManager.VariableManager.GetBool("PurpleJewelPlacedOnPuzzle"))
+        if (GameManager.VarManager.GetBool("PinkJewelPlacedOnPuzzle") && 
+            GameManager.VarManager.GetBool("BrownJewelPlacedOnPuzzle") && 
+            GameManager.VarManager.GetBool("PurpleJewelPlacedOnPuzzle"))
         {
             // This SetBool takes the value before the name.
-            GameManager.VariableManager.SetBool(true, "AllJewelsPlacedOnPuzzle");
+            GameManager.VarManager.SetBool("AllJewelsPlacedOnPuzzle", true);
         }
 
     }

@@ -25,7 +25,7 @@ public class MouseUp : MonoBehaviour {
 
         // When the puzzle is already done, the collider is disabled and all six symbols are moved
         // onto scene objects named symbol-11 to symbol-66, which must exist.
-        if (GameManager.VariableManager.GetBool("SpiderPuzzleDone"))
+        if (GameManager.VarManager.GetBool("SpiderPuzzleDone"))
         {
             GetComponent<Transform>().GetComponent<CircleCollider2D>().enabled = false;
             symbol1.transform.position = GameObject.Find("symbol-11").transform.position;

@@ -10,7 +10,7 @@ public class RoomStart : MonoBehaviour {
 	void Start () {
 
         // Runs i only in the state after PotUsed and before Eggused.
-        if (GameManager.VariableManager.GetBool("PotUsed") && !GameManager.VariableManager.GetBool("Eggused"))
+        if (GameManager.VarManager.GetBool("PotUsed") && !GameManager.VarManager.GetBool("Eggused"))
         {
             i.Interact();
         }

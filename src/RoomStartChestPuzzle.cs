@@ -15,37 +15,37 @@ public class RoomStartChestPuzzle : MonoBehaviour {
     void Start () {
 
         // A solved chest disables its three dials.
-        if (GameManager.VariableManager.GetBool("ChestPuzzleAttic")) {
+        if (GameManager.VarManager.GetBool("ChestPuzzleAttic")) {
             go1.GetComponent<DragNRotSound>().enabled = false;
             go2.GetComponent<DragNRotSound>().enabled = false;
             go3.GetComponent<DragNRotSound>().enabled = false;
         }
 
-        if (GameManager.VariableManager.GetBool("ChestPuzzleAttic") && GameManager.VariableManager.GetBool("DayaOpened") == false)
+        if (GameManager.VarManager.GetBool("ChestPuzzleAttic") && GameManager.VarManager.GetBool("DayaOpened") == false)
         {
             i.SendMessage("Interact");
         }
 
-        if (GameManager.VariableManager.GetBool("DayaOpened") && GameManager.VariableManager.GetBool("FilledPotUsed") == false)
+        if (GameManager.VarManager.GetBool("DayaOpened") && GameManager.VarManager.GetBool("FilledPotUsed") == false)
         {
             h.SendMessage("Interact");
             
         }
 
-        if (GameManager.VariableManager.GetBool("FilledPotUsed") && GameManager.VariableManager.GetBool("CloseTheDaya") == false)
+        if (GameManager.VarManager.GetBool("FilledPotUsed") && GameManager.VarManager.GetBool("CloseTheDaya") == false)
         {
             j.SendMessage("Interact");
             
         }
 
-        if (GameManager.VariableManager.GetBool("CloseTheDaya") && GameManager.VariableManager.GetBool("FinalDayaOpened") == false)
+        if (GameManager.VarManager.GetBool("CloseTheDaya") && GameManager.VarManager.GetBool("FinalDayaOpened") == false)
         {
             k.SendMessage("Interact");
             
         }
 
         // The last stage has no later flag to stop it, so it runs on every entry once reached.
-        if (GameManager.VariableManager.GetBool("FinalDayaOpened"))
+        if (GameManager.VarManager.GetBool("FinalDayaOpened"))
         {
             l.SendMessage("Interact");
         }

@@ -11,7 +11,7 @@ public class RoomStartMainHall : MonoBehaviour {
     void Start()
     {
         GA_Start.Instance.ScreenLog("MainHall");
-        if (GameManager.VariableManager.GetBool("AllMedalsPlaced"))
+        if (GameManager.VarManager.GetBool("AllMedalsPlaced"))
         {
             go1.GetComponent<SpriteRenderer>().sprite = sp1;
             go2.GetComponent<SpriteRenderer>().sprite= sp2;

@@ -28,7 +28,7 @@ public class RoomStartMainScene : MonoBehaviour {
 		// picked case.
 		if(GameManager.VarManager.GetBool("ScareCrowDone") && GameManager.GetInvItem("Egg").picked == false)
 			s.Interact();
-		if (GameManager.VarManager.GetBool("PotUsed") && !GameManager.VariableManager.GetBool("EggUsed"))
+		if (GameManager.VarManager.GetBool("PotUsed") && !GameManager.VarManager.GetBool("EggUsed"))
 			i.Interact();
 		if (GameManager.VarManager.GetBool("EggUsed") && GameManager.VarManager.GetBool("PotPicked") == false)
 			j.Interact();

@@ -60,7 +60,7 @@ public class RotateWithMouse : MonoBehaviour
 
     protected void OnMouseDrag()
     {
-        if (!GameManager.VariableManager.GetBool("ChestPuzzleAttic"))
+        if (!GameManager.VarManager.GetBool("ChestPuzzleAttic"))
         {
 
 

@@ -7,7 +7,7 @@ public class SceneInt : Interaction
     public string Scene;
     public override void Interact()
     {
-        GameManager.VariableManager.SetBool(true, G_var);
+        GameManager.VarManager.SetBool(G_var, true);
         GameManager.SceneSwitch(Scene);
 
     }

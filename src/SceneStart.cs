@@ -10,7 +10,6 @@ public class SceneStart : MonoBehaviour {
 		// Cancels pending invokes on PlayMusic before starting the menu track.
 		PlayMusic.instance.CancelInvoke();
 		PlayMusic.instance.PlayBGM(menuMusic,0.5f);
-		GameManager.uiManger.GetMenuByName ("HelpButton").canvas.enabled = false;
 
 		GameManager.GetMenu("HelpButton").GetComponent<Canvas>().enabled=false;
 

@@ -23,7 +23,6 @@ public class SelectedSlotScript : MonoBehaviour, IBeginDragHandler, IDragHandler
     {
         GameManager.currentItem = item;
 
-        CursorScript.EnableCursor();
         CursorUI.EnableCursor();
 
     }

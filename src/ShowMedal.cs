@@ -87,28 +87,28 @@ public class ShowMedal : Interaction {
                 GetComponent<AudioSource>().PlayOneShot(GetComponent<AudioSource>().clip, 1f);
 
             medalPlaced = false;
-            GameManager.VariableManager.SetBool(false, medalTrue);
+            GameManager.VarManager.SetBool(medalTrue, false);
 
             // the picked medal becomes the selected item again
             GameManager.slotItem = GameManager.GetInvItem(medal);
             SelectedSlotScript.instance.UpdateSlot(GameManager.GetInvItem(medal));
-            GameManager.GetMenu("Inventory").transform.GetChild(0).GetComponent<InvSlots>().UpdateInventory();
+            SizeChange.Instance.UpateInventory();
 
             if (GameManager.slotItem.icon == sprites[0])
             {
-                GameManager.VariableManager.SetBool(false, "medalSunDone");
+                GameManager.VarManager.SetBool("medalSunDone", false);
             }
             if (GameManager.slotItem.icon == sprites[1])
             {
-                GameManager.VariableManager.SetBool(false, "medalEagleDone");
+                GameManager.VarManager.SetBool("medalEagleDone", false);
             }
             if (GameManager.slotItem.icon == sprites[2])
             {
-                GameManager.VariableManager.SetBool(false, "medalPawDone");
+                GameManager.VarManager.SetBool("medalPawDone", false);
             }
             if (GameManager.slotItem.icon == sprites[3])
             {
-                GameManager.VariableManager.SetBool(false, "medalFireDone");
+                GameManager.VarManager.SetBool("medalFireDone", false);
             }
         }
     }
@@ -156,11 +156,11 @@ public class ShowMedal : Interaction {
 
                 if (GetComponent<SpriteRenderer>().sprite.name == medalName)
                 {
-                    GameManager.VariableManager.SetBool(true, medalTrue); // sets the state true if the medal is correct
+                    GameManager.VarManager.SetBool(medalTrue, true); // sets the state true if the medal is correct
                 }
                 else if(GetComponent<SpriteRenderer>().sprite.name != null)
                 {
-                    GameManager.VariableManager.SetBool(true, medalTrueRaw); // sets the raw state true for any other medal
+                    GameManager.VarManager.SetBool(medalTrueRaw, true); // sets the raw state true for any other medal
                 }
 
                 CheckPuzzle();
@@ -182,10 +182,10 @@ public class ShowMedal : Interaction {
 
     void CheckPuzzle()
     {
-        if(GameManager.VariableManager.GetBool("MedalSunPlaced") && GameManager.VariableManager.GetBool("MedalDragonPlaced") && GameManager.VariableManager.GetBool("MedalPawPlaced") && GameManager.VariableManager.GetBool("MedalFirePlaced"))
+        if(GameManager.VarManager.GetBool("MedalSunPlaced") && GameManager.VarManager.GetBool("MedalDragonPlaced") && GameManager.VarManager.GetBool("MedalPawPlaced") && GameManager.VarManager.GetBool("MedalFirePlaced"))
         {
             j.SendMessage("Interact");
-            GameManager.VariableManager.SetBool(true, "AllMedalsPlaced");
+            GameManager.VarManager.SetBool("AllMedalsPlaced", true);
             go1.GetComponent<CircleCollider2D>().enabled = false;
             go2.GetComponent<CircleCollider2D>().enabled = false;
             go3.GetComponent<CircleCollider2D>().enabled = false;
@@ -197,19 +197,19 @@ public class ShowMedal : Interaction {
     {
         if(GameManager.slotItem.icon == sprites[0])
         {
-            GameManager.VariableManager.SetBool(true, "medalSunDone");
+            GameManager.VarManager.SetBool("medalSunDone", true);
         }
         if (GameManager.slotItem.icon == sprites[1])
         {
-            GameManager.VariableManager.SetBool(true, "medalEagleDone");
+            GameManager.VarManager.SetBool("medalEagleDone", true);
         }
         if (GameManager.slotItem.icon == sprites[2])
         {
-            GameManager.VariableManager.SetBool(true, "medalPawDone");
+            GameManager.VarManager.SetBool("medalPawDone", true);
         }
         if (GameManager.slotItem.icon == sprites[3])
         {
-            GameManager.VariableManager.SetBool(true, "medalFireDone");
+            GameManager.VarManager.SetBool("medalFireDone", true);
         }
     }
 }

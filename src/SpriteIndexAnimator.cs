@@ -49,7 +49,7 @@ public class SpriteIndexAnimator : MonoBehaviour
     void OnMouseDown()
     {
 
-        if (!GameManager.VariableManager.GetBool("StatuePuzzleDone"))
+        if (!GameManager.VarManager.GetBool("StatuePuzzleDone"))
         {
             if (PlayerPrefs.GetString("SFX") != "Off")
                 SoundManager.Instance.PlaySound(aClip, false);

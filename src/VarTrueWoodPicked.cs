@@ -1,8 +1,6 @@
 using UnityEngine;
 
 
-[System.Serializable]
-public enum ActionType { camera, inventory, variable, scene}
 
 public class VarTrueWoodPicked : Interaction
 {

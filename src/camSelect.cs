@@ -9,7 +9,7 @@ public class camSelect : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// Runs i when varName is true and j otherwise, once at scene start.
-		if(GameManager.VariableManager.GetBool(varName)){
+		if(GameManager.VarManager.GetBool(varName)){
             i.Interact();
         }
         else {

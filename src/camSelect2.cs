@@ -8,7 +8,7 @@ public class camSelect2 : Interaction {
 
 	public override void Interact(){
 		// Chooses i or j from "DaggerUsedOnSack" each time it is triggered.
-		if(GameManager.VariableManager.GetBool("DaggerUsedOnSack")){
+		if(GameManager.VarManager.GetBool("DaggerUsedOnSack")){
             i.Interact();
         }
         else {

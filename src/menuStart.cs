@@ -4,7 +4,7 @@ public class menuStart : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		GameManager.uiManger.GetMenuByName("InvButton").canvas.enabled = true;
+		GameManager.GetMenu("InvButton").GetComponent<Canvas>().enabled = true;
 		
 	}
 

@@ -7,7 +7,7 @@ public class varTrueNew : Interaction {
     {
         foreach(string s in varName){
         if (varName != null) {
-            GameManager.VariableManager.SetBool(true,s);
+            GameManager.VarManager.SetBool(s, true);
             
 
         }

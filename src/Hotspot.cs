@@ -1,0 +1,64 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+/// <summary>
+/// A clickable area of a room. A tap or click released on it runs interaction; released while an
+/// inventory item is held, it runs itemInteraction instead. Nothing runs while the game is paused
+/// or when the release is over the UI.
+/// </summary>
+[RequireComponent(typeof(BoxCollider2D))]
+public class Hotspot : MonoBehaviour
+{
+    public Interaction interaction;
+    public Interaction itemInteraction;
+
+    void Update()
+    {
+        if (GameManager.state == States.Paused) return;
+        if (OnTouchDown() || onMouseUp())
+        {
+            if (GameManager.currentItem != null)
+            {
+                if (itemInteraction != null) itemInteraction.Interact();
+            }
+            else if (interaction != null)
+            {
+                interaction.Interact();
+            }
+        }
+    }
+
+    public void TurnOn()
+    {
+        enabled = true;
+        GetComponent<BoxCollider2D>().enabled = true;
+    }
+
+    public void TurnOff()
+    {
+        enabled = false;
+        GetComponent<BoxCollider2D>().enabled = false;
+    }
+
+    /// <summary>
+    /// True when the first touch ends over this hotspot's collider and not over the UI.
+    /// </summary>
+    protected bool OnTouchDown()
+    {
+        if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended)
+        {
+            if (EventSystem.current.IsPointerOverGameObject(Input.GetTouch(0).fingerId)) return false;
+            return Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position), Vector2.zero).collider == GetComponent<Collider2D>();
+        }
+        return false;
+    }
+
+    /// <summary>
+    /// True when the mouse button is released over this hotspot's collider and not over the UI.
+    /// </summary>
+    protected bool onMouseUp()
+    {
+        if (!Input.GetMouseButtonUp(0) || EventSystem.current.IsPointerOverGameObject()) return false;
+        return Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero).collider == GetComponent<Collider2D>();
+    }
+}

@@ -1,0 +1,55 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The items the player holds, on the GameManager object. Items are the item database's own
+/// objects, added by name or ID, each at most once; newItems keeps the items set aside while a
+/// chapter is played without them.
+/// </summary>
+public class Inventory : MonoBehaviour
+{
+    public List<Item> items = new List<Item>();
+    public List<Item> newItems = new List<Item>();
+
+    public void AddItem(string name)
+    {
+        Add(GameManager.GetInvItem(name));
+    }
+
+    public void AddItem(int id)
+    {
+        Add(GameManager.GetInvItem(id));
+    }
+
+    public void RemoveItem(string name)
+    {
+        items.RemoveAll(item => item.name == name);
+        UpdateStrip();
+    }
+
+    public void RemoveItem(int id)
+    {
+        items.RemoveAll(item => item.ID == id);
+        UpdateStrip();
+    }
+
+    public bool Contains(string name)
+    {
+        return items.Exists(item => item.name == name);
+    }
+
+    void Add(Item item)
+    {
+        if (item == null || items.Contains(item)) return;
+        items.Add(item);
+        UpdateStrip();
+    }
+
+    /// <summary>
+    /// Shows the change in the inventory strip of the current scene, once it has started.
+    /// </summary>
+    static void UpdateStrip()
+    {
+        if (SizeChange.Instance != null) SizeChange.Instance.UpateInventory();
+    }
+}

@@ -1,0 +1,42 @@
+// Stand-in for the Unity engine (UnityEngine): the immediate-mode GUI (GUI, GUILayout). Nothing
+// is drawn; a button answers true in OnGUI when the host pressed its label (Engine.guiPress), and
+// a text field returns the host's Engine.guiText once.
+namespace UnityEngine
+{
+    public sealed class GUILayoutOption
+    {
+        internal GUILayoutOption() { }
+    }
+
+    public class GUI
+    {
+        internal static bool inOnGUI;
+
+        internal static bool Pressed(string text) => inOnGUI && Engine.guiPress != null && Engine.guiPress == text;
+
+        public static bool Button(Rect position, string text) => Pressed(text);
+        public static void Label(Rect position, string text) { }
+    }
+
+    public sealed class GUILayout
+    {
+        public static bool Button(string text, params GUILayoutOption[] options) => GUI.Pressed(text);
+        public static void Label(string text, params GUILayoutOption[] options) { }
+
+        public static string TextField(string text, params GUILayoutOption[] options)
+        {
+            if (Engine.guiText == null) return text;
+            string typed = Engine.guiText;
+            Engine.guiText = null;
+            return typed;
+        }
+
+        public static void Space(float pixels) { }
+        public static void BeginVertical(params GUILayoutOption[] options) { }
+        public static void EndVertical() { }
+        public static void BeginHorizontal(params GUILayoutOption[] options) { }
+        public static void EndHorizontal() { }
+        public static GUILayoutOption Width(float width) => new GUILayoutOption();
+        public static GUILayoutOption Height(float height) => new GUILayoutOption();
+    }
+}
