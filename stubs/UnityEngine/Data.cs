@@ -4,10 +4,8 @@
 //
 // Resources.Load<T>(path) reads <AppContext.BaseDirectory>/Resources/<path>.json into a new T with
 // Newtonsoft.Json, field by field as Unity serializes (public fields and [SerializeField] private
-// ones; enums by name or number). A field holding another asset (a ScriptableObject) may be given
-// inline as a JSON object or as a string: the Resources path of that asset. A Sprite or AudioClip
-// field may be given as a string: its name. Resources.Load(path) without a type uses the file's
-// "$type" (a type name). A TextAsset is read from Resources/<path>.* (any extension).
+// ones; enums by name or number); an asset held by a field (a ScriptableObject, a Sprite) is given
+// inline as a JSON object.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -130,16 +128,6 @@ namespace UnityEngine
         }
     }
 
-    public sealed class TextAsset : Object
-    {
-        public TextAsset() { }
-        public TextAsset(string text) { this.text = text; }
-
-        public string text { get; private set; } = "";
-        public byte[] bytes => System.Text.Encoding.UTF8.GetBytes(text);
-        public override string ToString() => text;
-    }
-
     public sealed class Resources
     {
         static readonly Dictionary<string, Object> cache = new Dictionary<string, Object>();
@@ -150,26 +138,16 @@ namespace UnityEngine
 
         public static T Load<T>(string path) where T : Object => Load(path, typeof(T)) as T;
 
-        public static Object Load(string path) => Load(path, typeof(Object));
-
         public static Object Load(string path, Type systemTypeInstance)
         {
             if (cache.TryGetValue(path, out Object cached))
                 return cached != null && systemTypeInstance.IsInstanceOfType(cached) ? cached : null;
-            Object asset = systemTypeInstance == typeof(TextAsset) ? LoadText(path) : LoadJson(path, systemTypeInstance);
+            Object asset = LoadJson(path, systemTypeInstance);
             if (asset == null) return null;
             Cloner.FillDefaults(asset);
             if (string.IsNullOrEmpty(asset.name)) asset.name = Path.GetFileName(path);
             cache[path] = asset;
             return asset;
-        }
-
-        static Object LoadText(string path)
-        {
-            string dir = Path.GetDirectoryName(Path.Combine(Folder, path));
-            if (!Directory.Exists(dir)) return null;
-            string file = Directory.GetFiles(dir, Path.GetFileName(path) + ".*").OrderBy(f => f).FirstOrDefault();
-            return file == null ? null : new TextAsset(File.ReadAllText(file));
         }
 
         static Object LoadJson(string path, Type type)
@@ -179,12 +157,6 @@ namespace UnityEngine
             try
             {
                 JToken json = JToken.Parse(File.ReadAllText(file));
-                if (json is JObject o && o["$type"] != null)
-                {
-                    Type named = FindType((string)o["$type"]);
-                    if (named != null && type.IsAssignableFrom(named)) type = named;
-                    o.Remove("$type");
-                }
                 if (type.IsAbstract || type == typeof(Object)) return null;
                 return (Object)json.ToObject(type, JsonSerializer.Create(Settings));
             }
@@ -195,21 +167,11 @@ namespace UnityEngine
             }
         }
 
-        static Type FindType(string name)
-        {
-            foreach (Assembly a in AppDomain.CurrentDomain.GetAssemblies())
-            {
-                Type t = a.GetType(name);
-                if (t != null) return t;
-            }
-            return null;
-        }
-
         internal static readonly JsonSerializerSettings Settings = new JsonSerializerSettings
         {
             ContractResolver = new UnityFields(),
             ObjectCreationHandling = ObjectCreationHandling.Replace,
-            Converters = { new AssetReference() }
+            Converters = { new InlineAsset() }
         };
 
         // Fields as Unity serializes them: public ones and [SerializeField] private ones (plus an Object's name).
@@ -236,9 +198,8 @@ namespace UnityEngine
             }
         }
 
-        // A string where an asset is expected: a ScriptableObject loaded from Resources by path, or
-        // a Sprite / AudioClip / TextAsset of that name.
-        sealed class AssetReference : JsonConverter
+        // An asset given inline: created and filled in as Unity fills a new object's fields.
+        sealed class InlineAsset : JsonConverter
         {
             public override bool CanConvert(Type t) => typeof(Object).IsAssignableFrom(t);
             public override bool CanWrite => false;
@@ -246,18 +207,6 @@ namespace UnityEngine
             public override object ReadJson(JsonReader reader, Type t, object existing, JsonSerializer serializer)
             {
                 if (reader.TokenType == JsonToken.Null) return null;
-                if (reader.TokenType == JsonToken.String)
-                {
-                    string s = (string)reader.Value;
-                    if (typeof(ScriptableObject).IsAssignableFrom(t)) return Load(s, t);
-                    if (t == typeof(Sprite) || t == typeof(AudioClip) || t == typeof(TextAsset) || t == typeof(Object))
-                    {
-                        Object named = (Object)Activator.CreateInstance(t == typeof(Object) ? typeof(Sprite) : t);
-                        named.name = s;
-                        return named;
-                    }
-                    return null;
-                }
                 if (typeof(Component).IsAssignableFrom(t) || t == typeof(GameObject)) { JToken.Load(reader); return null; }
                 object value = Activator.CreateInstance(t, true);
                 serializer.Populate(reader, value);
