@@ -1,6 +1,7 @@
 // Stand-in for the Facebook SDK for Unity (Facebook.Unity): not the real SDK. There is no Facebook
-// here: what is shared or logged is recorded (FB.shared, FB.loggedEvents), and every call with a
-// callback is answered at once with a result that says so (no login, no app link, not paid).
+// here: what is shared, logged or offered for payment is recorded (FB.shared, FB.loggedEvents,
+// FB.Canvas.payments), and every call with a callback is answered at once with a result that says
+// so (no login, no app link, not paid).
 using System;
 using System.Collections.Generic;
 
@@ -46,10 +47,15 @@ namespace Facebook.Unity
 
         public static class Canvas
         {
+            public static readonly List<(string product, int quantity)> payments = new List<(string product, int quantity)>();
+
             public static void Pay(string product, string action = "purchaseitem", int quantity = 1, int? quantityMin = null,
                                    int? quantityMax = null, string requestId = null, string pricepointId = null,
                                    string testCurrency = null, FacebookDelegate<IPayResult> callback = null)
-                => callback?.Invoke(new Result("No Facebook here: the payment was not made."));
+            {
+                payments.Add((product, quantity));
+                callback?.Invoke(new Result("No Facebook here: the payment was not made."));
+            }
         }
     }
 
