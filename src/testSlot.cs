@@ -61,8 +61,8 @@ public class testSlot : MonoBehaviour , IPointerDownHandler, IPointerUpHandler,I
 		}
 		if(GameManager.currentItem.combineID == slotItem.ID)
 		{
-			Combine(GameManager.currentItem.ID, slotItem.ID, slotItem.resultID);
 			GameManager.PlaySpeech(LanguageManager.Instance.GetTextValue(slotItem.combineDiscription),true);
+			Combine(GameManager.currentItem.ID, slotItem.ID, slotItem.resultID);
 			 SizeChange.Instance.UpateInventory();
 
 		}
@@ -78,7 +78,7 @@ public class testSlot : MonoBehaviour , IPointerDownHandler, IPointerUpHandler,I
 
 	public void Combine(int ID1, int ID2, int resultID)
     {
-        if (ID1 >= 0 || ID2 >= 0) return;
+        if (ID1 < 0 || ID2 < 0) return;
 		if(GameManager.GetInvItem(ID1).canCombine ||GameManager.GetInvItem(ID2).canCombine)
 	{
 		if(GameManager.GetInvItem(ID1) !=null)
