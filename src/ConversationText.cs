@@ -7,9 +7,9 @@ public class ConversationText : MonoBehaviour {
 	public Text Text;
 
 	// Use this for initialization
-	void Awake () {
+	void Start () {
 
-		// Set in Awake, so PlayConversation can read it from its own Start.
+		// Text stays null until Start has run.
 		Text = GetComponent<Text>();
 	
 	}

@@ -32,6 +32,7 @@ namespace UnityEngine
     {
         internal bool enabledFlag = true;
         internal bool awoken;        // Awake has run
+        internal long awakeOrder;    // when Awake ran: Starts run in that order
         internal bool enableCalled;  // OnEnable has run and OnDisable not since
 
         public bool enabled

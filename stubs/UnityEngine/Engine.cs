@@ -28,11 +28,12 @@
 //   Records: Engine.soundsPlayed (clip names), Engine.openedURLs, Engine.quitCalled,
 //     Engine.log (every Debug.Log/LogWarning/LogError/print line, as its plain message; exceptions
 //     thrown by the game's messages are logged as "Type: message", as Unity does).
-// Each frame: Start (pending), FixedUpdate, mouse messages, Update, due Invokes, coroutines,
+// Each frame: Start (pending, in the order the scripts woke), FixedUpdate, mouse messages, Update, due Invokes, coroutines,
 // LateUpdate, OnGUI, then end of frame: WaitForEndOfFrame coroutines, pending Destroys, Quit,
 // a pending scene load.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine.SceneManagement;
 
 namespace UnityEngine
@@ -258,7 +259,7 @@ namespace UnityEngine
                     foreach (Component c in go.components)
                         if (c is MonoBehaviour mb) all.Add(mb);
 
-                foreach (MonoBehaviour mb in all)
+                foreach (MonoBehaviour mb in all.OrderBy(m => m.awakeOrder))
                     if (Runs(mb) && !mb.started) { mb.started = true; Lifecycle.Call(mb, "Start"); }
                 Each(all, "FixedUpdate");
                 MouseMessages();

@@ -57,6 +57,8 @@ namespace UnityEngine
 
         static bool Silent(GameObject go) => go.asset || go.destroyed || Engine.Deferred(go);
 
+        static long awakeCount;
+
         // A component on an active object: Awake once, then OnEnable if enabled.
         internal static void Activate(Component c)
         {
@@ -64,6 +66,7 @@ namespace UnityEngine
             if (!b.awoken)
             {
                 b.awoken = true;
+                b.awakeOrder = ++awakeCount;
                 Call(b, "Awake");
             }
             if (b.enabled && !b.enableCalled && !b.destroyed && b.gameObject.activeInHierarchy)
