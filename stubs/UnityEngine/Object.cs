@@ -1,6 +1,7 @@
 // Stand-in for the Unity engine (UnityEngine): Object, the base of every engine object, and
 // ScriptableObject. A destroyed Object compares equal to null and is false as a bool, as in Unity.
 using System;
+using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -64,6 +65,15 @@ namespace UnityEngine
         }
 
         public static T FindObjectOfType<T>() where T : Object => (T)FindObjectOfType(typeof(T));
+
+        // Every live active object or component of type T.
+        public static T[] FindObjectsOfType<T>() where T : Object
+        {
+            var found = new List<T>();
+            foreach (GameObject go in Engine.LiveObjects())
+                if (go.activeInHierarchy) { if (go is T g) found.Add(g); foreach (Component c in go.components) if (c is T t) found.Add(t); }
+            return found.ToArray();
+        }
 
         public static Object FindObjectOfType(Type type)
         {
