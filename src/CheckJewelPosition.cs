@@ -54,24 +54,24 @@ public class CheckJewelPosition : MonoBehaviour
         
         // Removing and re-adding each picked jewel re-inserts it into the inventory while its
         // hotspot is switched on here.
-        if (GameManager.GetInvItem("PinkColorJewel").picked)
+        if (GameManager.GetInvItem("PinkJewel").picked)
         {
             HSjewelPink.TurnOn();
-            GameManager.inventory.RemoveItem("PinkColorJewel");
-            GameManager.inventory.AddItem("PinkColorJewel");
+            GameManager.inventory.RemoveItem("PinkJewel");
+            GameManager.inventory.AddItem("PinkJewel");
         }
 
-        if (GameManager.GetInvItem("PurpleColorJewel").picked)
+        if (GameManager.GetInvItem("PurpleJewel").picked)
         {
             HSjewelPurple.TurnOn();
-            GameManager.inventory.RemoveItem("PurpleColorJewel");
-            GameManager.inventory.AddItem("PurpleColorJewel");
+            GameManager.inventory.RemoveItem("PurpleJewel");
+            GameManager.inventory.AddItem("PurpleJewel");
         }
-        if (GameManager.GetInvItem("BrownColorJewel").picked)
+        if (GameManager.GetInvItem("BrownJewel").picked)
         {
             HSjewelBrown.TurnOn();
-            GameManager.inventory.RemoveItem("BrownColorJewel");
-            GameManager.inventory.AddItem("BrownColorJewel");
+            GameManager.inventory.RemoveItem("BrownJewel");
+            GameManager.inventory.AddItem("BrownJewel");
         }
     }
 

@@ -19,7 +19,7 @@ public class IntJewel : Interaction
     public override void Interact()
     {
         if (GameManager.VarManager.GetBool("GreenKnobDone") && GameManager.VarManager.GetBool("BlueKnobDone")
-            && GameManager.VarManager.GetBool("RedKnobDone") && GameManager.VarManager.GetBool("GreenKnobDone")
+            && GameManager.VarManager.GetBool("RedKnobDone") && GameManager.VarManager.GetBool("WhiteKnobDone")
             && GameManager.VarManager.GetBool("AllBottlesUsed"))
         {
 

@@ -8,15 +8,14 @@ public class MissingJewel : Interaction
     public Interaction camChange;
     public AudioClip clip;
     /// <summary>
-    /// Places the blue jewel, marks both puzzle flags and removes the jewel from the inventory. The
-    /// camera change runs one second later.
+    /// Places the blue jewel, which lets the symbol ring be played, and removes the jewel from the
+    /// inventory. The camera change runs one second later.
     /// </summary>
     public override void Interact()
     {
         GameManager.EnableSpriteWithTween(sr, 0.25f);
         hs.TurnOff();
         GameManager.VarManager.SetBool("BlueEyeJewelUsed", true);
-        GameManager.VarManager.SetBool("SymbolPuzzleDone", true);
         // The item is marked used before it is removed, so GetInvItem must still find it after
         // removal.
         GameManager.GetInvItem("BlueJewel").used = true;

@@ -60,7 +60,8 @@ public class RotateWithMouse : MonoBehaviour
 
     protected void OnMouseDrag()
     {
-        if (!GameManager.VarManager.GetBool("ChestPuzzleAttic"))
+        // The solved attic chest locks its own dials (PuzzlePieces) only, not the later dials.
+        if (GetComponent<PuzzlePieces>() == null || !GameManager.VarManager.GetBool("ChestPuzzleAttic"))
         {
 
 

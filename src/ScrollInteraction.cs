@@ -45,7 +45,7 @@ public class ScrollInteraction : Interaction {
 	}
 		void OnFinish () 
 	{
-		if (GameManager.state == States.Paused) return;
+		if (GameManager.state != States.Paused) return;
 		GameManager.state = States.Normal;
 			
 	}
