@@ -6,7 +6,7 @@ public class CielingCloth : Interaction
 	public override void Interact()
 	{
 		// Nothing below happens until the ladder is placed; until then only the line is spoken.
-		if (!GameManager.VarManager.GetBool ("LadderPlaced")) {
+		if (!GameManager.VarManager.GetBool ("TrapdoorLadderPlaced")) {
 			GameManager.PlaySpeech (LanguageManager.Instance.GetTextValue ("Loc.CantUp"),true);
 			return;
 		}

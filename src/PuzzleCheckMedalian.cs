@@ -14,17 +14,19 @@ public class PuzzleCheckMedalian : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        // The interaction runs once. Setting AllMedalPlaced stops all further checks.
+        // The interaction runs once, when every slot holds a medal. Setting AllMedalPlaced stops
+        // all further checks.
         if (AllMedalPlaced == true) return;
 
         foreach (GameObject g in GO)
         {
-            if (g.GetComponent<ShowMedal>().medalPlaced == true)
+            if (g.GetComponent<ShowMedal>().medalPlaced == false)
             {
-                AllMedalPlaced = true;
-                i.Interact();
+                return;
             }
         }
+        AllMedalPlaced = true;
+        i.Interact();
 		
 	}
 }

@@ -9,8 +9,8 @@ public class RoomStart : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-        // Runs i only in the state after PotUsed and before Eggused.
-        if (GameManager.VarManager.GetBool("PotUsed") && !GameManager.VarManager.GetBool("Eggused"))
+        // Runs i only in the state after PotUsed and before EggUsed.
+        if (GameManager.VarManager.GetBool("PotUsed") && !GameManager.VarManager.GetBool("EggUsed"))
         {
             i.Interact();
         }

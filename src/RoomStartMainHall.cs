@@ -20,9 +20,6 @@ public class RoomStartMainHall : MonoBehaviour {
             j.Interact();
         }
         else {
-            // Until all medals are placed, MedalPaw is marked unused again on every entry so it
-            // can still be used.
-            GameManager.GetInvItem("MedalPaw").used = false;            
             print("else is running.....");
         }
     }

@@ -67,5 +67,5 @@ public class SpriteIndexAnimator : MonoBehaviour
 
     }
 
-    public void TurnOff() { gameObject.layer = LayerMask.NameToLayer("Igonre Raycast"); }
+    public void TurnOff() { gameObject.layer = LayerMask.NameToLayer("Ignore Raycast"); }
 }
