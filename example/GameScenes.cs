@@ -31,10 +31,19 @@ public static class GameScenes
         Engine.SetBuildScenes(BuildList);
         foreach (string name in BuildList)
         {
-            Engine.SetSceneContent(name, () => { Common(); Add<SaveGame>("SaveGame"); });
+            Engine.SetSceneContent(name, Room);
         }
         Engine.SetSceneContent("Splash", Splash);
         Engine.SetSceneContent("MenuScene", MenuScene);
+    }
+
+    /// <summary>
+    /// A room: GameInit, the camera, and SaveGame, which saves on entering.
+    /// </summary>
+    public static void Room()
+    {
+        Common();
+        Add<SaveGame>("SaveGame");
     }
 
     /// <summary>

@@ -26,12 +26,20 @@ public abstract class GameTest : IDisposable
     }
 
     /// <summary>
-    /// Loads scene as a room holding GameInit, the camera and what build adds, then runs one
-    /// frame so that every Start has run.
+    /// Makes scene a room (GameInit, the camera, SaveGame) that also holds what build adds.
+    /// </summary>
+    protected static void Holds(string scene, Action build = null)
+    {
+        Engine.SetSceneContent(scene, () => { GameScenes.Room(); build?.Invoke(); });
+    }
+
+    /// <summary>
+    /// Loads scene as a room holding what build adds, then runs one frame so that every Start has
+    /// run.
     /// </summary>
     protected static void Room(string scene, Action build = null)
     {
-        Engine.SetSceneContent(scene, () => { GameScenes.Common(); build?.Invoke(); });
+        Holds(scene, build);
         SceneManager.LoadScene(scene);
         Engine.Step();
     }

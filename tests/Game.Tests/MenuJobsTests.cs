@@ -25,16 +25,12 @@ public class MenuJobsTests : GameTest
 
     static bool Shown(string menu) => GameManager.GetMenu(menu).GetComponent<Canvas>().enabled;
 
-    // A room as the scenes hold it: SaveGame saves on entry, so ResetGame (in the reset menu of
-    // every room) does not wipe progress on the next room.
-    static void Saving() => GameScenes.Add<SaveGame>("SaveGame");
-
     static void NoExceptions() => Assert.DoesNotContain(Engine.log, l => l.Contains("Exception"));
 
     [Fact]
     public void HintShowsStageTextPausesAndLocksTheButtonFor90Seconds()
     {
-        Room("BoatScene", Saving);
+        Room("BoatScene");
         TurnOnHintUI button = InMenu<TurnOnHintUI>("HelpButton");
         Text hint = InMenu<Text>("HintUI");
 
@@ -64,7 +60,7 @@ public class MenuJobsTests : GameTest
         // Next stage: a room entered with the main door open; the button is still locked there
         // and the last hint is restored from "HintText".
         GameManager.VarManager.SetBool("MainDoorOpened", true);
-        Room("MainHall", Saving);
+        Room("MainHall");
         button = InMenu<TurnOnHintUI>("HelpButton");
         hint = InMenu<Text>("HintUI");
         Assert.Equal(GameState.House_UpperRoomLocked, GameManager.VarManager.state);
@@ -90,7 +86,7 @@ public class MenuJobsTests : GameTest
     public void HiddenCoinsCountShowThePopupAndStayPicked()
     {
         Achivements_coin first = null, second = null, third = null;
-        Room("Kitchen", () => { Saving(); first = Coin(5, new Vector3(2, 1, 0)); second = Coin(6, new Vector3(-2, -1, 0)); });
+        Room("Kitchen", () => { first = Coin(5, new Vector3(2, 1, 0)); second = Coin(6, new Vector3(-2, -1, 0)); });
         Text popup = InMenu<Text>("Achivements");
 
         Engine.ClickWorld(first.transform.position);
@@ -115,7 +111,7 @@ public class MenuJobsTests : GameTest
         Assert.Equal("Collected Coins : 2", InMenu<HUD>("HUD").GetComponent<Text>().text);
 
         // Back in the room, the picked coin is gone and an unpicked one stays.
-        Room("Kitchen", () => { Saving(); first = Coin(5, new Vector3(2, 1, 0)); third = Coin(7, Vector3.zero); });
+        Room("Kitchen", () => { first = Coin(5, new Vector3(2, 1, 0)); third = Coin(7, Vector3.zero); });
         Assert.True(first == null);
         Assert.False(third == null);
         Assert.Equal("Collected Coins : 2", InMenu<HUD>("HUD").GetComponent<Text>().text);

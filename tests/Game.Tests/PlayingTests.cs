@@ -242,7 +242,7 @@ public class PlayingTests : GameTest
         };
         int loads = 0;
         SceneManager.sceneLoaded += (scene, mode) => loads += scene.name == "JungleWay" ? 1 : 0;
-        Room("JungleTransition2", () => GameScenes.Add<SaveGame>("SaveGame"));
+        Room("JungleTransition2");
         GameManager.inventory.newItems.Add(GameManager.GetInvItem("Dagger"));
         Room("Jungle", build);
 

@@ -14,18 +14,6 @@ public class PuzzleTests1 : GameTest
 {
     // ---- scene building (what the scene and the Inspector hold) ----
 
-    /// <summary>What scene holds when the game loads it: GameInit, camera, SaveGame and build.</summary>
-    static void Holds(string scene, Action build) =>
-        Engine.SetSceneContent(scene, () => { GameScenes.Common(); GameScenes.Add<SaveGame>("SaveGame"); build(); });
-
-    /// <summary>Walks into scene holding build and runs its first frame.</summary>
-    static void Enter(string scene, Action build)
-    {
-        Holds(scene, build);
-        SceneManager.LoadScene(scene);
-        Engine.Step();
-    }
-
     /// <summary>A hotspot at (x, y); tag defaults to "Hotspot".</summary>
     static Hotspot Spot(string name, float x, float y = 0, string tag = "Hotspot")
     {
@@ -176,7 +164,7 @@ public class PuzzleTests1 : GameTest
             boat = Spot("Boat", -4);
             On<OarRegion>(boat, true).oarRegion = Sprite("OarOnBoat");
         };
-        Enter("BoatScene", build);
+        Room("BoatScene", build);
 
         Tap(door);
         Assert.Equal(Loc("Loc.DoorLocked"), Speech);
@@ -201,7 +189,7 @@ public class PuzzleTests1 : GameTest
 
         // Once the dialogue scene has been seen, rowing goes straight to the gate.
         GameManager.VarManager.SetBool("MuteGateSceneDialoguesDone", true);
-        Enter("BoatScene", build);
+        Room("BoatScene", build);
         Use("CombinedOar", boat);
         Engine.Wait(1.1f);
         Assert.Equal("MainScene", Scene);
@@ -271,7 +259,7 @@ public class PuzzleTests1 : GameTest
             potOnFire = Sprite("PotOnFire", false, "PotOnFire");
             Obj<RoomStart>("RoomStart").i = Obj<PotUsed>("PotUsed");
         };
-        Enter("MainScene", build);
+        Room("MainScene", build);
         Give("Hat", "Helm", "Gloves", "ScarecrowChest", "Pot");
 
         Tap(crow);
@@ -308,7 +296,7 @@ public class PuzzleTests1 : GameTest
         Assert.False(Has("FiredWood") || Has("Egg"));
 
         // Coming back, the gate is as it was left.
-        Enter("MainScene", build);
+        Room("MainScene", build);
         Assert.True(hat.enabled);
         Assert.Equal("FireOn", fireCloseup.sprite.name);
         Assert.False(egg.GetComponent<BoxCollider2D>().enabled || campfire.potFilled.enabled);
@@ -385,7 +373,7 @@ public class PuzzleTests1 : GameTest
             Obj<MedallianPuzzleStart>("MedallianPuzzleStart");
         };
 
-        Enter("MainScene", () =>
+        Room("MainScene", () =>
         {
             door = Spot("MainDoor", 0);
             On<intMainDoor>(door).i = Says("Loc.DoorLocked");
@@ -417,7 +405,7 @@ public class PuzzleTests1 : GameTest
         Assert.False(Flag("MedalSunPlaced"));
 
         // Kitchen: both chest sliders pushed out, the bedroom key inside; the dagger cuts the sack.
-        Enter("Kitchen", () =>
+        Room("Kitchen", () =>
         {
             Obj<TouchModule>("TouchModule").mask = 1;
             sliders = new[] { -2, 2 }.Select(x => Obj<SliderJoint2D>("Slider", x, 0, typeof(Rigidbody2D), typeof(BoxCollider2D), typeof(TouchDrag))).ToArray();
@@ -442,7 +430,7 @@ public class PuzzleTests1 : GameTest
         Use("Dagger", sack);
         Assert.True(Flag("DaggerUsedOnSack"));
 
-        Enter("FirstFloor", () =>
+        Room("FirstFloor", () =>
         {
             door = Spot("BedroomDoor", 0);
             On<BedroomDef>(door);
@@ -455,11 +443,11 @@ public class PuzzleTests1 : GameTest
 
         // The medallion: a medal left in a slot comes back on the next visit, even by the hall.
         Give("MedalPaw", "MedalDragon", "MedalFire");
-        Enter("MedallianPuzzle", medallionCloseup);
+        Room("MedallianPuzzle", medallionCloseup);
         Use("MedalPaw", slots[0]);
         Assert.False(Has("MedalPaw"));
-        Enter("MainHall", hall);
-        Enter("MedallianPuzzle", medallionCloseup);
+        Room("MainHall", hall);
+        Room("MedallianPuzzle", medallionCloseup);
         Assert.True(Has("MedalPaw"));
         Use("MedalSun", slots[1]);
         Tap(slots[1]);
@@ -472,7 +460,7 @@ public class PuzzleTests1 : GameTest
         Assert.Equal(medals, sockets.Select(x => x.GetComponent<SpriteRenderer>().sprite.name));
 
         // The keyhole on the hallway gives up the upper room key.
-        Enter("HallWay", () =>
+        Room("HallWay", () =>
         {
             keyhole = Spot("HSkeyhole", 0);
             KeyHole push = On<KeyHole>(keyhole);
@@ -493,7 +481,7 @@ public class PuzzleTests1 : GameTest
     public void UpstairsLadderClothAndRollerOpenTheAtticWhereChestBoxAndDrawerGiveUpTheirSecrets()
     {
         Hotspot ladder = null, cloth = null, lid = null, trapdoor = null;
-        Enter("Store", () =>
+        Room("Store", () =>
         {
             ladder = Spot("HSplaceladder", 0);
             PlaceLadder place = On<PlaceLadder>(ladder, true);
@@ -525,7 +513,7 @@ public class PuzzleTests1 : GameTest
         Rigidbody2D[] dials = null;
         Hotspot boxClosed = null, boxOpen = null, close = null, reopen = null;
         Pickable spider = null;
-        Enter("ChestPuzzle", () =>
+        Room("ChestPuzzle", () =>
         {
             CheckChestPuzzle chest = Obj<CheckChestPuzzle>("Chest");
             dials = Enumerable.Range(0, 3).Select(k => Obj<Rigidbody2D>("Dial" + k, k * 3, 3, typeof(CircleCollider2D), typeof(RotateWithMouse), typeof(PuzzlePieces))).ToArray();
@@ -564,7 +552,7 @@ public class PuzzleTests1 : GameTest
         // Dial drawer: the turning dial pushes up each of the twelve pins.
         DialScript drawerDial = null;
         SpriteRenderer drawer = null;
-        Enter("DialPuzzleDrawer", () =>
+        Room("DialPuzzleDrawer", () =>
         {
             GameObject pin = Engine.CreatePrefab("Pin");
             pin.tag = "Pin";
@@ -594,7 +582,7 @@ public class PuzzleTests1 : GameTest
         RotateWithMouse rotator = null;
         MouseUp[] symbols = null;
         CheckSymbol[] slots = null;
-        Enter("MainScene", () =>
+        Room("MainScene", () =>
         {
             rotator = Obj<RotateWithMouse>("Rotator", 0, 4, typeof(Rigidbody2D), typeof(CircleCollider2D), typeof(RotationalVelocity), typeof(CheckRotator), typeof(TriggerObject));
             rotator.angleSnape = 60;

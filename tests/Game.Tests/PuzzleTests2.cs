@@ -13,18 +13,6 @@ public class PuzzleTests2 : GameTest
     static bool Flag(string name) => GameManager.VarManager.GetBool(name);
     static string Scene => SceneManager.GetActiveScene().name;
 
-    /// <summary>What a room holds when the game loads it: GameInit, the camera, SaveGame and build's objects.</summary>
-    static void Content(string scene, Action build) =>
-        Engine.SetSceneContent(scene, () => { GameScenes.Common(); GameScenes.Add<SaveGame>("SaveGame"); build?.Invoke(); });
-
-    /// <summary>Loads the room and runs its first frame.</summary>
-    static void Go(string scene, Action build = null)
-    {
-        Content(scene, build);
-        SceneManager.LoadScene(scene);
-        Engine.Step();
-    }
-
     /// <summary>An object at pos with components T and extra (a sprite, a sound source, a box collider by default).</summary>
     static T Obj<T>(Vector3 pos, params Type[] extra) where T : Component
     {
@@ -103,9 +91,9 @@ public class PuzzleTests2 : GameTest
     public void OlsonHouseSafeDoorChestAndChapterMoves()
     {
         // Chapter move: the items go to newItems, the menus hide, Olson's bedroom 3 s later.
-        Go("Attic");
+        Room("Attic");
         GameManager.inventory.AddItem("Spider");
-        Content("JungleTransition", () => Obj<JungleTransitionStart>(P(0, 0), typeof(SpriteRenderer)));
+        Holds("JungleTransition", () => Obj<JungleTransitionStart>(P(0, 0), typeof(SpriteRenderer)));
         SceneManager.LoadScene("JungleTransition");
         Engine.Wait(2.9f);
         Assert.Empty(GameManager.inventory.items);
@@ -118,7 +106,7 @@ public class PuzzleTests2 : GameTest
         // Store safe: four knobs turned to 135, 90, 0, 45 open it; the key shows and is taken.
         Rotateknob[] knobs = new Rotateknob[4];
         AddInv key = null;
-        Go("OlsonStore", () =>
+        Room("OlsonStore", () =>
         {
             for (int k = 0; k < 4; k++) knobs[k] = Obj<Rotateknob>(P(2 * k - 3, 0));
             CheckSafePuzzle safe = Obj<CheckSafePuzzle>(P(0, 4), typeof(EnableObjects));
@@ -140,7 +128,7 @@ public class PuzzleTests2 : GameTest
         Assert.True(GameManager.inventory.Contains("EdgeDoorKey"));
 
         // Edge door: locked to a click, opened with the key, on to the terrace.
-        Go("OlsonFirstfloor", () =>
+        Room("OlsonFirstfloor", () =>
         {
             EdgeDoorDef door = Spot<EdgeDoorDef>(P(3, 0));
             door.GetComponent<Hotspot>().itemInteraction = door.gameObject.AddComponent<EdgeDoor>();
@@ -153,12 +141,12 @@ public class PuzzleTests2 : GameTest
 
         // Terrace chest: its hotspot opens the tile puzzle; fourteen tiles turned upright solve it.
         RotateTile[] tiles = new RotateTile[14];
-        Content("TerreceChestPuzzle", () =>
+        Holds("TerreceChestPuzzle", () =>
         {
             for (int t = 0; t < 14; t++) tiles[t] = Obj<RotateTile>(P(t % 7 * 1.2f - 4, t / 7 * 1.2f));
             Obj<CheckPuzzleEdgeChest>(P(0, 4), typeof(AudioSource)).tiles = tiles.Select(t => t.gameObject).ToArray();
         });
-        Go("OlsonEdge", () => Spot<OlsonEdgeChestInteraction>(P(-3, 0)));
+        Room("OlsonEdge", () => Spot<OlsonEdgeChestInteraction>(P(-3, 0)));
         Engine.ClickWorld(P(-3, 0));
         Assert.Equal("TerreceChestPuzzle", Scene);
         Engine.Step();
@@ -169,7 +157,7 @@ public class PuzzleTests2 : GameTest
         Assert.Equal("OlsonEdge", Scene);
 
         // Second chapter move: the inventory strip hides, the jungle 3 s later.
-        Go("JungleTransition2", () => Obj<JungleTransition2Start>(P(0, 0), typeof(SpriteRenderer)));
+        Room("JungleTransition2", () => Obj<JungleTransition2Start>(P(0, 0), typeof(SpriteRenderer)));
         Assert.False(GameManager.GetMenu("Inventory").GetComponent<Canvas>().enabled);
         Engine.Wait(3.1f);
         Assert.Equal("Jungle", Scene);
@@ -181,9 +169,9 @@ public class PuzzleTests2 : GameTest
     public void JungleJewelsWellLabBottlesKnobsAndColorizers()
     {
         // The attic chest (chapter one) is solved by now.
-        Go("Jungle");
+        Room("Jungle");
         GameManager.VarManager.SetBool("ChestPuzzleAttic", true);
-        Go("Jungle", () =>
+        Room("Jungle", () =>
         {
             for (int n = 1; n <= 3; n++)
             {
@@ -206,7 +194,7 @@ public class PuzzleTests2 : GameTest
         // The well: rope on the pulley, bucket on the rope, then the two handles fill it.
         GameManager.inventory.AddItem("Rope");
         GameManager.inventory.AddItem("Bucket");
-        Go("WizardhouseExterior", () =>
+        Room("WizardhouseExterior", () =>
         {
             foreach (string tag in new[] { "WellRope", "WellRope2", "BucketEmptyWithRope", "BucketFilledWithRope" }) Sprite(tag).enabled = false;
             PullyRope pulley = Spot<PullyRope>(P(0, 3), true);
@@ -237,7 +225,7 @@ public class PuzzleTests2 : GameTest
         // The lab, bottles held: the four bottles poured, then the beaker knobs.
         foreach (string b in new[] { "RedBottle", "BlueBottle", "WhiteBottle", "GreenBottle" }) GameManager.inventory.AddItem(b);
         GameObject dial = null, dial2 = null;
-        Go("WizardLab", () =>
+        Room("WizardLab", () =>
         {
             Spot<VarTrue>(P(-6, 4), true).varName = "GreenBottleUsed";   // no green bottle script: the flag is scene data
             RedBottle red = Spot<RedBottle>(P(-4, 4), true);
@@ -305,12 +293,12 @@ public class PuzzleTests2 : GameTest
     [Fact]
     public void MaxHouseCabinetsFeederMailboxLockRingAndScroll()
     {
-        Go("MaxHouse");
+        Room("MaxHouse");
         GameManager.VarManager.SetBool("ChestPuzzleAttic", true);   // chapter one is behind
 
         // Nine-button cabinet: 1, 5, 6 and 9 down shows the honey, which the cabinet then gives.
         Sprite up = new Sprite { name = "Up" }, down = new Sprite { name = "Down" };
-        Go("WizardHouseInterior", () =>
+        Room("WizardHouseInterior", () =>
         {
             for (int b = 1; b <= 9; b++)
             {
@@ -335,7 +323,7 @@ public class PuzzleTests2 : GameTest
         // Bird feeder: raw seeds are refused, honeyed seeds (combined from the two) are laid out.
         GameManager.inventory.AddItem("CornSeedsRaw");
         SeedsPlate plate = null;
-        Go("WizardhouseExterior", () => { plate = Spot<SeedsPlate>(P(0, 0), true); (plate.corn, plate.HSseedplate) = (Sprite(), plate.GetComponent<Hotspot>()); });
+        Room("WizardhouseExterior", () => { plate = Spot<SeedsPlate>(P(0, 0), true); (plate.corn, plate.HSseedplate) = (Sprite(), plate.GetComponent<Hotspot>()); });
         Use("CornSeedsRaw", P(0, 0));
         Assert.Equal("The seeds need to be mixed with honey first.", Said);
         GameManager.inventory.AddItem("CornSeeds");
@@ -345,7 +333,7 @@ public class PuzzleTests2 : GameTest
 
         // Mailbox: turn the ring to each piece's window and slide the piece home; four open it.
         GameObject ring = null;
-        Go("MailboxPuzzle", () =>
+        Room("MailboxPuzzle", () =>
         {
             ring = Dial(P(0, 0), true);
             CheckPuzzleMailbox box = Obj<CheckPuzzleMailbox>(P(9, 9), typeof(AudioSource));
@@ -377,7 +365,7 @@ public class PuzzleTests2 : GameTest
         RotateAround[] parts = new RotateAround[3];
         TextMesh secret = null;
         CheckPiece ringCheck = null;
-        Go("MaxHouseInt", () =>
+        Room("MaxHouseInt", () =>
         {
             Sprite[] faces = Enumerable.Range(0, 10).Select(n => new Sprite { name = n.ToString() }).ToArray();
             CheckNumberPuzzle check = Obj<CheckNumberPuzzle>(P(9, 9), typeof(Interaction));
@@ -442,7 +430,7 @@ public class PuzzleTests2 : GameTest
     [Fact]
     public void FinalBoardSlidersAndEnding()
     {
-        Go("WizardLab");
+        Room("WizardLab");
         foreach (string j in new[] { "PinkJewel", "PurpleJewel", "BrownJewel", "Lense" })
         {
             GameManager.inventory.AddItem(j);
@@ -451,7 +439,7 @@ public class PuzzleTests2 : GameTest
         CustomDrag[] pieces = new CustomDrag[5];
         ColliderScript[] slots = new ColliderScript[3];
         GameCamera endCam = null;
-        Go("Dungeon", () =>
+        Room("Dungeon", () =>
         {
             PuzzleActivator pa = Obj<PuzzleActivator>(P(9, 9), typeof(BoxCollider2D));
             pa.mainSlider = pa.GetComponent<BoxCollider2D>();
@@ -491,7 +479,7 @@ public class PuzzleTests2 : GameTest
                 pieces[2].GetComponent<SliderJoint2D>(), pieces[3].GetComponent<SliderJoint2D>(), pieces[4].GetComponent<SliderJoint2D>());
             (check.b1, check.b2, check.b3) = (slots[0].GetComponent<Rigidbody2D>(), slots[1].GetComponent<Rigidbody2D>(), slots[2].GetComponent<Rigidbody2D>());
         });
-        Content("DungeonInterior", () =>
+        Holds("DungeonInterior", () =>
         {
             endCam = Obj<GameCamera>(P(2, 1), typeof(Camera));
             endCam.GetComponent<Camera>().orthographicSize = 2;

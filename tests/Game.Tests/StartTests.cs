@@ -94,7 +94,7 @@ public class StartTests : GameTest
     [Fact]
     public void EscapeInRoomSavesAndGoesBackToMenuAndEscapeInMenuQuits()
     {
-        Engine.SetSceneContent("Kitchen", () => { GameScenes.Common(); GameScenes.Add<SaveGame>("SaveGame"); GameScenes.Add<CurrScene>("CurrScene"); });
+        Holds("Kitchen", () => GameScenes.Add<CurrScene>("CurrScene"));
         Go("Kitchen", 1.1f);
         Assert.True(SaveSystem.IsSaveExist());
         Assert.Equal("Kitchen", PlayerPrefs.GetString("sceneName"));
