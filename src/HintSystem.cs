@@ -591,9 +591,9 @@ public class HintSystem
                     {
                         if (GameManager.VarManager.GetBool("SeedsUsed"))
                         {
-                            // After the seeds are used, the Hallway scene gets its own hint. This
+                            // After the seeds are used, the HallWay scene gets its own hint. This
                             // literal must match the scene name CurrentScene returns.
-                            if (GameManager.CurrentScene() == "Hallway")
+                            if (GameManager.CurrentScene() == "HallWay")
                             {
                                 GameManager.hintText.SetText(LanguageManager.Instance.GetTextValue("Hint.Devilwood.GoOutIn"));
                             }

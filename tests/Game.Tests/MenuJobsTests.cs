@@ -73,6 +73,23 @@ public class MenuJobsTests : GameTest
         NoExceptions();
     }
 
+    [Fact]
+    public void HintAfterTheSeedsTellsToStepOutOfTheHallwayOnlyInTheHallway()
+    {
+        Room("Kitchen");
+        foreach (string flag in new[] { "TransitionScene2Done", "Jewel2Picked", "Jewel3Picked", "SeedsUsed" })
+            GameManager.VarManager.SetBool(flag, true);
+        Room("Kitchen");
+        InMenu<TurnOnHintUI>("HelpButton").OnPointerClick(pointer);
+        Assert.Equal(GameState.Devilwood, GameManager.VarManager.state);
+        Assert.Equal(En("Hint.Devilwood.CheckBirdFeeder"), InMenu<Text>("HintUI").text);
+
+        HintSystem.hint = true;
+        Room("HallWay");
+        InMenu<TurnOnHintUI>("HelpButton").OnPointerClick(pointer);
+        Assert.Equal(En("Hint.Devilwood.GoOutIn"), InMenu<Text>("HintUI").text);
+    }
+
     static Achivements_coin Coin(int index, Vector3 at)
     {
         Achivements_coin coin = GameScenes.Add<Achivements_coin>("Coin", typeof(BoxCollider2D), typeof(SpriteRenderer));
