@@ -8,38 +8,19 @@ namespace Facebook.Unity
     public interface IResult
     {
         string Error { get; }
-        IDictionary<string, object> ResultDictionary { get; }
         string RawResult { get; }
         bool Cancelled { get; }
     }
 
     public interface IShareResult : IResult { }
 
-    public interface IAppLinkResult : IResult
-    {
-        string Url { get; }
-        string TargetUrl { get; }
-        string Ref { get; }
-        IDictionary<string, object> Extras { get; }
-    }
+    public interface IAppLinkResult : IResult { }
 
-    public interface IAccessTokenRefreshResult : IResult
-    {
-        AccessToken AccessToken { get; }
-    }
+    public interface IAccessTokenRefreshResult : IResult { }
 
-    public interface IPayResult : IResult
-    {
-        long ErrorCode { get; }
-    }
+    public interface IPayResult : IResult { }
 
-    public class AccessToken
-    {
-        public string TokenString { get; set; }
-        public string UserId { get; set; }
-    }
-
-    // Every answer is a failure: no post, no app link (empty Url), no token, no payment.
+    // Every answer is a failure: no post, no app link, no token, no payment.
     internal sealed class Result : IShareResult, IAppLinkResult, IAccessTokenRefreshResult, IPayResult
     {
         internal Result(string error)
@@ -53,11 +34,5 @@ namespace Facebook.Unity
         public IDictionary<string, object> ResultDictionary { get; }
         public string RawResult { get; }
         public bool Cancelled => false;
-        public string Url => "";
-        public string TargetUrl => "";
-        public string Ref => "";
-        public IDictionary<string, object> Extras { get; } = new Dictionary<string, object>();
-        public AccessToken AccessToken => null;
-        public long ErrorCode => 1;
     }
 }

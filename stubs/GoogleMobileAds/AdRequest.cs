@@ -15,23 +15,9 @@ namespace GoogleMobileAds.Api
         }
     }
 
-    public class AdSize
-    {
-        public static readonly AdSize Banner = new AdSize(320, 50);
-        public static readonly AdSize MediumRectangle = new AdSize(300, 250);
-        public static readonly AdSize IABBanner = new AdSize(468, 60);
-        public static readonly AdSize Leaderboard = new AdSize(728, 90);
+    public class AdSize { }
 
-        public AdSize(int width, int height) { Width = width; Height = height; }
-
-        public int Width { get; }
-        public int Height { get; }
-    }
-
-    public class AdFailedToLoadEventArgs : EventArgs
-    {
-        public string Message { get; set; }
-    }
+    public class AdFailedToLoadEventArgs : EventArgs { }
 
     // Only named by the copied loader interface; no native ads are served here.
     public class CustomNativeEventArgs : EventArgs { }
