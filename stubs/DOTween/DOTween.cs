@@ -25,22 +25,6 @@ namespace DG.Tweening
 
         public static Sequence Sequence() => Play(new Sequence());
 
-        // Kills the playing tweens whose target or id is targetOrId; returns how many.
-        public static int Kill(object targetOrId, bool complete = false)
-        {
-            TweenRunner runner = TweenRunner.Live;
-            if (targetOrId == null || runner == null) return 0;
-            int killed = 0;
-            foreach (Tween t in runner.tweens.ToArray())
-            {
-                if (t.killed || t.owner != null) continue;
-                if (!ReferenceEquals(t.target, targetOrId) && !targetOrId.Equals(t.id)) continue;
-                t.Kill(complete);
-                killed++;
-            }
-            return killed;
-        }
-
         internal static T Play<T>(T tween) where T : Tween
         {
             TweenRunner.Get().tweens.Add(tween);
@@ -52,9 +36,6 @@ namespace DG.Tweening
     {
         static TweenRunner current;
         internal readonly List<Tween> tweens = new List<Tween>();
-
-        // The runner if it is still alive (Unity's == null is true once it was destroyed).
-        internal static TweenRunner Live => current == null ? null : current;
 
         // Made on first use and again after it was destroyed; the old runner's tweens went with it.
         internal static TweenRunner Get()

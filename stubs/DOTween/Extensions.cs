@@ -1,7 +1,7 @@
 // Stand-in for DOTween (DG.Tweening): a small working replacement, not the real library.
 // The chained settings (SetEase, SetLoops, ..., OnComplete) and the shortcuts the game calls on
 // Unity components (DOMove, DOScale, DOFade, ...). A shortcut's tween has the component as target:
-// DOKill finds it by that, and it dies quietly once that component's object is destroyed.
+// it dies quietly once that component's object is destroyed.
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -13,8 +13,6 @@ namespace DG.Tweening
         public static T SetLoops<T>(this T t, int loops) where T : Tween { t.loops = loops < 0 ? -1 : loops == 0 ? 1 : loops; return t; }
         public static T SetLoops<T>(this T t, int loops, LoopType loopType) where T : Tween { t.loopType = loopType; return t.SetLoops(loops); }
         public static T SetRelative<T>(this T t, bool isRelative = true) where T : Tween { t.relative = isRelative; return t; }
-        public static T SetDelay<T>(this T t, float delay) where T : Tween { t.delay = delay; return t; }
-        public static T SetId<T>(this T t, object id) where T : Tween { t.id = id; return t; }
         public static T OnComplete<T>(this T t, TweenCallback action) where T : Tween { t.onComplete = action; return t; }
     }
 
@@ -30,17 +28,11 @@ namespace DG.Tweening
         public static Tweener DOMoveY(this Transform t, float endValue, float duration)
             => On(t, DOTween.To(() => t.position.y, y => { Vector3 p = t.position; t.position = new Vector3(p.x, y, p.z); }, endValue, duration));
 
-        public static Tweener DOLocalMove(this Transform t, Vector3 endValue, float duration)
-            => On(t, DOTween.To(() => t.localPosition, v => t.localPosition = v, endValue, duration));
-
         public static Tweener DOScale(this Transform t, Vector3 endValue, float duration)
             => On(t, DOTween.To(() => t.localScale, v => t.localScale = v, endValue, duration));
 
         public static Tweener DOScale(this Transform t, float endValue, float duration)
             => t.DOScale(new Vector3(endValue, endValue, endValue), duration);
-
-        public static Tweener DOScaleX(this Transform t, float endValue, float duration)
-            => On(t, DOTween.To(() => t.localScale.x, x => { Vector3 s = t.localScale; t.localScale = new Vector3(x, s.y, s.z); }, endValue, duration));
 
         public static Tweener DOScaleY(this Transform t, float endValue, float duration)
             => On(t, DOTween.To(() => t.localScale.y, y => { Vector3 s = t.localScale; t.localScale = new Vector3(s.x, y, s.z); }, endValue, duration));
@@ -66,29 +58,14 @@ namespace DG.Tweening
             => On(c, DOTween.To(() => c.orthographicSize, v => c.orthographicSize = v, endValue, duration));
 
         // UnityEngine.UI (UI module)
-        public static Tweener DOFade(this Image i, float endValue, float duration)
-            => On(i, DOTween.To(() => i.color.a, a => i.color = WithAlpha(i.color, a), endValue, duration));
-
-        public static Tweener DOColor(this Image i, Color endValue, float duration)
-            => On(i, DOTween.To(() => i.color, c => i.color = c, endValue, duration));
-
         public static Tweener DOFade(this Text x, float endValue, float duration)
             => On(x, DOTween.To(() => x.color.a, a => x.color = WithAlpha(x.color, a), endValue, duration));
-
-        public static Tweener DOColor(this Text x, Color endValue, float duration)
-            => On(x, DOTween.To(() => x.color, c => x.color = c, endValue, duration));
 
         public static Tweener DOAnchorPos(this RectTransform r, Vector2 endValue, float duration)
             => On(r, DOTween.To(() => r.anchoredPosition, v => r.anchoredPosition = v, endValue, duration));
 
         public static Tweener DOAnchorPosX(this RectTransform r, float endValue, float duration)
             => On(r, DOTween.To(() => r.anchoredPosition.x, x => r.anchoredPosition = new Vector2(x, r.anchoredPosition.y), endValue, duration));
-
-        public static Tweener DOAnchorPosY(this RectTransform r, float endValue, float duration)
-            => On(r, DOTween.To(() => r.anchoredPosition.y, y => r.anchoredPosition = new Vector2(r.anchoredPosition.x, y), endValue, duration));
-
-        // Kills this component's tweens (those its shortcuts made); returns how many.
-        public static int DOKill(this Component target, bool complete = false) => DOTween.Kill(target, complete);
 
         static Tweener On(Object target, Tweener tween)
         {

@@ -1,5 +1,5 @@
 // Stand-in for DOTween (DG.Tweening): a small working replacement, not the real library.
-// Sequence: tweens and callbacks placed on one timeline that it drives itself.
+// Sequence: tweens placed on one timeline that it drives itself.
 using System;
 using System.Collections.Generic;
 
@@ -17,13 +17,6 @@ namespace DG.Tweening
         public Sequence Append(Tween t) => Add(length, t);
         public Sequence Join(Tween t) => Add(lastAt, t);
         public Sequence Insert(float atPosition, Tween t) => Add(atPosition, t);
-        public Sequence AppendCallback(TweenCallback callback) => Add(length, new CallbackTween(callback));
-
-        public Sequence AppendInterval(float interval)
-        {
-            length += interval;
-            return this;
-        }
 
         Sequence Add(float place, Tween t)
         {
@@ -33,7 +26,7 @@ namespace DG.Tweening
             int i = items.Count;
             while (i > 0 && items[i - 1].at > place) i--;
             items.Insert(i, t);
-            length = Math.Max(length, place + t.delay + t.Duration());
+            length = Math.Max(length, place + t.Duration());
             return this;
         }
 
@@ -51,11 +44,11 @@ namespace DG.Tweening
         {
             if (t.killed) return;
             if (t.TargetDestroyed) { t.killed = true; return; }
-            float time = Math.Min(local, t.delay + t.Duration()) - t.delay;
+            float time = Math.Min(local, t.Duration());
             if (time < 0)
             {
-                if (t.started && t.seqTime > 0 && !(t is CallbackTween)) t.Goto(0);
-                t.seqTime = -1;                  // a callback runs again when passed again
+                if (t.started && t.seqTime > 0) t.Goto(0);
+                t.seqTime = -1;
                 return;
             }
             if (time == t.seqTime) return;

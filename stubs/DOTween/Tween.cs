@@ -1,5 +1,5 @@
 // Stand-in for DOTween (DG.Tweening): a small working replacement, not the real library.
-// Tween is the base of every tween: delay, loops, ease, callbacks and the clock that the
+// Tween is the base of every tween: loops, ease, callbacks and the clock that the
 // hidden runner (TweenRunner) advances each frame.
 using System;
 
@@ -9,25 +9,24 @@ namespace DG.Tweening
     public delegate T DOGetter<out T>();
     public delegate void DOSetter<in T>(T value);
 
-    public enum Ease { Linear, InQuad, OutQuad, InOutQuad, OutBounce }
-    public enum LoopType { Restart, Yoyo, Incremental }
-    public enum LogBehaviour { Default, Verbose, ErrorsOnly }
+    public enum Ease { Linear, OutQuad, OutBounce }
+    public enum LoopType { Restart, Yoyo }
+    public enum LogBehaviour { ErrorsOnly }
 
     public abstract class Tween
     {
-        internal float duration, delay;
+        internal float duration;
         internal int loops = 1;                  // -1: loops forever
         internal LoopType loopType = LoopType.Restart;
         internal Ease ease = Ease.OutQuad;
         internal bool relative;
-        internal object id;
         internal UnityEngine.Object target;      // the shortcut's component; null for DOTween.To and sequences
         internal TweenCallback onComplete;
         internal bool started, completed, killed;
         internal Sequence owner;                 // set once nested: the sequence drives it from then on
         internal float at, seqTime = -1;         // its place in the owner and the time last applied there
         internal readonly int bornFrame = UnityEngine.Time.frameCount;   // it starts playing the frame after
-        float elapsed;                           // time since it began to play, delay included
+        float elapsed;                           // time since it began to play
 
         internal virtual float Length => duration;   // one loop
 
@@ -43,26 +42,13 @@ namespace DG.Tweening
             return loops < 0 ? float.PositiveInfinity : Length * loops;
         }
 
-        public void Complete()
-        {
-            if (killed || loops < 0) return;     // an endless tween has no end to go to
-            Finish();
-        }
-
-        public void Kill(bool complete = false)
-        {
-            if (complete) Complete();
-            killed = true;
-        }
-
         // Called by the runner each frame; false once the tween is over.
         internal bool Advance(float deltaTime)
         {
             if (killed) return false;
             if (TargetDestroyed) { killed = true; return false; }
             elapsed += deltaTime;
-            if (elapsed < delay) return true;
-            float time = elapsed - delay;
+            float time = elapsed;
             if (time < Duration()) { Goto(time); return true; }
             Finish();
             return false;
@@ -75,7 +61,7 @@ namespace DG.Tweening
             onComplete?.Invoke();
         }
 
-        // Puts the tween at `time` (after its delay) across its loops.
+        // Puts the tween at `time` across its loops.
         internal void Goto(float time)
         {
             float length = Length;
@@ -99,8 +85,6 @@ namespace DG.Tweening
             switch (ease)
             {
                 case Ease.Linear: return t;
-                case Ease.InQuad: return t * t;
-                case Ease.InOutQuad: return t < 0.5f ? 2 * t * t : 1 - 2 * (1 - t) * (1 - t);
                 case Ease.OutBounce: return 1 - Math.Abs(MathF.Cos(t * MathF.PI * 2.5f)) * (1 - t) * (1 - t);
                 default: return 1 - (1 - t) * (1 - t);   // OutQuad, DOTween's default
             }
@@ -114,7 +98,7 @@ namespace DG.Tweening
     {
         readonly DOGetter<T> getter;
         readonly DOSetter<T> setter;
-        readonly Func<T, T, float, T> lerp;      // must extrapolate for f > 1 (Incremental loops)
+        readonly Func<T, T, float, T> lerp;
         readonly Func<T, T, T> add;
         readonly T endValue;
         T from, to;
@@ -135,16 +119,8 @@ namespace DG.Tweening
                 from = getter();
                 to = relative ? add(from, endValue) : endValue;
             }
-            float f = loopType == LoopType.Incremental ? loop + e : e;
+            float f = e;
             setter(f <= 0 ? from : f == 1 ? to : lerp(from, to, f));
         }
-    }
-
-    // A sequence's AppendCallback entry: runs when the sequence passes its place.
-    internal sealed class CallbackTween : Tween
-    {
-        readonly TweenCallback callback;
-        internal CallbackTween(TweenCallback callback) { this.callback = callback; }
-        internal override void Apply(int loop, float e) => callback?.Invoke();
     }
 }
