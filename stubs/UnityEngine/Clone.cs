@@ -19,7 +19,7 @@ namespace UnityEngine
         static readonly HashSet<Type> Bookkeeping = new HashSet<Type>
             { typeof(Object), typeof(Component), typeof(Behaviour), typeof(MonoBehaviour), typeof(Transform), typeof(ScriptableObject) };
 
-        internal static Object Instantiate(Object original, bool place, Vector3 position, Quaternion rotation)
+        internal static Object Instantiate(Object original)
         {
             if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
             var map = new Dictionary<Object, Object>(ReferenceEqualityComparer.Instance);
@@ -40,11 +40,6 @@ namespace UnityEngine
                     if (c is Behaviour b) ((Behaviour)pair.Value).enabledFlag = b.enabledFlag;
                 }
             top.name = root.name + "(Clone)";
-            if (place)
-            {
-                top.transform.position = position;
-                top.transform.rotation = rotation;
-            }
             Register(top);
             if (top.activeInHierarchy) Lifecycle.ActiveChanged(top, true);
             return map[original];

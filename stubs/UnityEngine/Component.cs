@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine (UnityEngine): Component, Behaviour and MonoBehaviour (the base
 // of the game's scripts: Invoke, coroutines, print).
-using System;
 using System.Collections;
 
 namespace UnityEngine
@@ -14,13 +13,10 @@ namespace UnityEngine
 
         public override string name { get => go != null ? go.name : base.name; set { if (go != null) go.name = value; else base.name = value; } }
         public string tag { get => go.tag; set => go.tag = value; }
-        public bool CompareTag(string tag) => go.CompareTag(tag);
 
         public T GetComponent<T>() => go.GetComponent<T>();
-        public Component GetComponent(Type type) => go.GetComponent(type);
         public T[] GetComponents<T>() => go.GetComponents<T>();
         public T GetComponentInChildren<T>() => go.GetComponentInChildren<T>();
-        public T GetComponentInChildren<T>(bool includeInactive) => go.GetComponentInChildren<T>(includeInactive);
 
         public void SendMessage(string methodName) => go.SendMessage(methodName);
         public void SendMessage(string methodName, SendMessageOptions options) => go.SendMessage(methodName, options);
@@ -46,8 +42,6 @@ namespace UnityEngine
             }
         }
 
-        public bool isActiveAndEnabled => enabledFlag && enableCalled;
-
         // What a built-in component does itself when it becomes enabled / disabled (e.g. playOnAwake).
         internal virtual void OnEnabledByEngine() { }
         internal virtual void OnDisabledByEngine() { }
@@ -63,12 +57,8 @@ namespace UnityEngine
         public void InvokeRepeating(string methodName, float time, float repeatRate) => Scheduler.AddInvoke(this, methodName, time, repeatRate);
         public void CancelInvoke() => Scheduler.CancelInvoke(this, null);
         public void CancelInvoke(string methodName) => Scheduler.CancelInvoke(this, methodName);
-        public bool IsInvoking() => Scheduler.IsInvoking(this, null);
-        public bool IsInvoking(string methodName) => Scheduler.IsInvoking(this, methodName);
 
         public Coroutine StartCoroutine(IEnumerator routine) => Scheduler.Start(this, routine);
-        public void StopCoroutine(Coroutine routine) => Scheduler.Stop(this, c => c == routine);
-        public void StopCoroutine(IEnumerator routine) => Scheduler.Stop(this, c => c.routine == routine);
         public void StopAllCoroutines() => Scheduler.Stop(this, c => true);
     }
 }

@@ -18,8 +18,6 @@ namespace UnityEngine
         string tagValue = "Untagged";
         int layerValue;
 
-        public GameObject() : this("New Game Object") { }
-
         public GameObject(string name) : this(name, false) { }
 
         internal GameObject(string name, bool asset, bool register = true)
@@ -86,7 +84,7 @@ namespace UnityEngine
                 return null;
             }
             foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type needed in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
+                foreach (Type needed in new[] { req.m_Type0 })
                     if (needed != null && needed != type && GetComponent(needed) == null) AddComponent(needed);
             if (typeof(RectTransform).IsAssignableFrom(type))
             {
@@ -137,8 +135,6 @@ namespace UnityEngine
 
         public static GameObject FindGameObjectWithTag(string tag)
             => Engine.LiveObjects().FirstOrDefault(g => g.tagValue == tag && g.activeInHierarchy);
-
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
 
         public static GameObject[] FindGameObjectsWithTag(string tag)
             => Engine.LiveObjects().Where(g => g.tagValue == tag && g.activeInHierarchy).ToArray();

@@ -181,8 +181,6 @@ namespace UnityEngine
 
         internal static void CancelInvoke(MonoBehaviour mb, string name) => invokes.RemoveAll(p => p.mb == (object)mb && (name == null || p.name == name));
 
-        internal static bool IsInvoking(MonoBehaviour mb, string name) => invokes.Exists(p => p.mb == (object)mb && (name == null || p.name == name));
-
         // Due invokes run once each per frame; they stop when their MonoBehaviour is destroyed.
         internal static void RunInvokes()
         {

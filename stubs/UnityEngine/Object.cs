@@ -14,8 +14,6 @@ namespace UnityEngine
 
         public virtual string name { get => objectName; set => objectName = value; }
 
-        public int GetInstanceID() => id;
-
         public override string ToString() => name + " (" + GetType().FullName + ")";
 
         static bool Dead(Object o) => ReferenceEquals(o, null) || o.destroyed;
@@ -40,10 +38,7 @@ namespace UnityEngine
         public static implicit operator bool(Object o) => !Dead(o);
 
         // Instantiate: a copy of the object (a GameObject with its whole tree and components).
-        public static Object Instantiate(Object original) => Cloner.Instantiate(original, false, Vector3.zero, Quaternion.identity);
-
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-            => Cloner.Instantiate(original, true, position, rotation);
+        public static Object Instantiate(Object original) => Cloner.Instantiate(original);
 
         public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
 
