@@ -29,7 +29,7 @@
 //     Engine.log (every Debug.Log/LogWarning/LogError/print line, as its plain message; exceptions
 //     thrown by the game's messages are logged as "Type: message", as Unity does).
 // Each frame: Start (pending, in the order the scripts woke), FixedUpdate, mouse messages, Update, due Invokes, coroutines,
-// LateUpdate, OnGUI, then end of frame: WaitForEndOfFrame coroutines, pending Destroys, Quit,
+// LateUpdate, OnGUI, then end of frame: pending Destroys, Quit,
 // a pending scene load.
 using System;
 using System.Collections.Generic;
@@ -73,7 +73,7 @@ namespace UnityEngine
             mousePosition = Vector3.zero; mouseButton = false; keys.Clear(); touches.Clear();
             pointerOverUI = false; guiPress = null; guiText = null; mouseTarget = null;
             Input.Clear();
-            clock = 0; Time.deltaTime = 0; Time.unscaledDeltaTime = 0; Time.timeScale = 1; Time.frameCount = 0;
+            clock = 0; Time.deltaTime = 0; Time.timeScale = 1; Time.frameCount = 0;
             SceneManager.active = new Scene("", -1);
             SceneManager.ClearHandlers();
             buildScenes.Clear(); builders.Clear(); pendingScene = -1; buildFrom = 0;
@@ -203,7 +203,6 @@ namespace UnityEngine
 
         internal static int SceneIndex(string name) => buildScenes.IndexOf(name);
         internal static string SceneName(int index) => index >= 0 && index < buildScenes.Count ? buildScenes[index] : null;
-        internal static int SceneCount => buildScenes.Count;
 
         internal static void RequestLoad(int index)
         {
@@ -249,7 +248,6 @@ namespace UnityEngine
             try
             {
                 Time.frameCount++;
-                Time.unscaledDeltaTime = dt;
                 Time.deltaTime = dt * Time.timeScale;
                 clock += Time.deltaTime;
                 Input.NewFrame();
@@ -265,12 +263,11 @@ namespace UnityEngine
                 MouseMessages();
                 Each(all, "Update");
                 Scheduler.RunInvokes();
-                Scheduler.RunCoroutines(false);
+                Scheduler.RunCoroutines();
                 Each(all, "LateUpdate");
                 GUI.inOnGUI = true;
                 try { Each(all, "OnGUI"); } finally { GUI.inOnGUI = false; }
 
-                Scheduler.RunCoroutines(true);
                 var due = pendingDestroys.FindAll(p => clock + 1e-5 >= p.due);
                 pendingDestroys.RemoveAll(p => clock + 1e-5 >= p.due);
                 foreach (var p in due) DestroyNow(p.obj, true);
@@ -327,9 +324,7 @@ namespace UnityEngine
     {
         static float scale = 1f;
 
-        public static float time => (float)Engine.clock;
         public static float deltaTime { get; internal set; }
-        public static float unscaledDeltaTime { get; internal set; }
         public static int frameCount { get; internal set; }
         public static float timeScale { get => scale; set => scale = Math.Max(0f, value); }
     }

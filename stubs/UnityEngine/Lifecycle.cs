@@ -115,39 +115,13 @@ namespace UnityEngine
         }
     }
 
-    public class YieldInstruction { }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-
-    public abstract class CustomYieldInstruction : IEnumerator
-    {
-        public abstract bool keepWaiting { get; }
-        public object Current => null;
-        public bool MoveNext() => keepWaiting;
-        public void Reset() { }
-    }
-
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-        public WaitUntil(Func<bool> predicate) { this.predicate = predicate; }
-        public override bool keepWaiting => !predicate();
-    }
-
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-        public WaitWhile(Func<bool> predicate) { this.predicate = predicate; }
-        public override bool keepWaiting => predicate();
-    }
-
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         internal MonoBehaviour owner;
         internal IEnumerator routine;
@@ -230,7 +204,7 @@ namespace UnityEngine
             object y = c.routine.Current;
             c.waitFor = y;
             if (y is WaitForSeconds w) c.resumeAt = Engine.clock + w.seconds;
-            else if (y is IEnumerator nested && !(y is CustomYieldInstruction))
+            else if (y is IEnumerator nested)
             {
                 var child = new Coroutine { owner = c.owner, routine = nested };
                 routines.Add(child);
@@ -243,10 +217,8 @@ namespace UnityEngine
         {
             switch (c.waitFor)
             {
-                case WaitForEndOfFrame _: return false;
                 case WaitForSeconds _: return Engine.clock + Epsilon >= c.resumeAt;
                 case Coroutine other: return other.done;
-                case CustomYieldInstruction custom: return !custom.keepWaiting;
                 default: return true;
             }
         }
@@ -254,13 +226,13 @@ namespace UnityEngine
         static bool Alive(Coroutine c) => !c.owner.destroyed && c.owner.gameObject.activeInHierarchy;
 
         // After Update: every routine whose wait is over goes on (once per frame).
-        internal static void RunCoroutines(bool endOfFrame)
+        internal static void RunCoroutines()
         {
             foreach (Coroutine c in routines.ToArray())
             {
                 if (c.done || !routines.Contains(c)) continue;
                 if (!Alive(c)) { c.done = true; routines.Remove(c); continue; }
-                if (endOfFrame ? c.waitFor is WaitForEndOfFrame : c.lastFrame < Time.frameCount && Ready(c)) Step(c);
+                if (c.lastFrame < Time.frameCount && Ready(c)) Step(c);
             }
         }
     }

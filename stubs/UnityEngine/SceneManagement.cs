@@ -6,7 +6,7 @@ using UnityEngine.Events;
 
 namespace UnityEngine.SceneManagement
 {
-    public enum LoadSceneMode { Single = 0, Additive = 1 }
+    public enum LoadSceneMode { Single = 0 }
 
     public struct Scene
     {
@@ -14,7 +14,6 @@ namespace UnityEngine.SceneManagement
 
         public string name { get; }
         public int buildIndex { get; }
-        public bool IsValid() => buildIndex >= 0;
     }
 
     public class SceneManager
@@ -25,8 +24,6 @@ namespace UnityEngine.SceneManagement
 
         internal static void ClearHandlers() => sceneLoaded = null;
         internal static void RaiseLoaded(Scene scene) => sceneLoaded?.Invoke(scene, LoadSceneMode.Single);
-
-        public static int sceneCountInBuildSettings => Engine.SceneCount;
 
         public static Scene GetActiveScene() => active;
 
