@@ -27,9 +27,7 @@ namespace UnityEngine
         internal void CopyLocal(Transform other) { lp = other.lp; lr = other.lr; ls = other.ls; }
 
         public Vector3 localPosition { get => lp; set => lp = value; }
-        public Quaternion localRotation { get => lr; set => lr = value; }
         public Vector3 localScale { get => ls; set => ls = value; }
-        public Vector3 localEulerAngles { get => lr.eulerAngles; set => lr = Quaternion.Euler(value); }
 
         public Vector3 position
         {
@@ -48,8 +46,6 @@ namespace UnityEngine
         public Vector3 lossyScale => parentT == null ? ls : Vector3.Scale(parentT.lossyScale, ls);
 
         public Vector3 right => rotation * Vector3.right;
-        public Vector3 up => rotation * Vector3.up;
-        public Vector3 forward => rotation * Vector3.forward;
 
         // A point in this transform's local space, to world space, and back.
         internal Vector3 LocalToWorld(Vector3 p) => position + rotation * Vector3.Scale(lossyScale, p);
@@ -62,12 +58,10 @@ namespace UnityEngine
         }
 
         public void Rotate(float xAngle, float yAngle, float zAngle) => lr = lr * Quaternion.Euler(xAngle, yAngle, zAngle);
-        public void Rotate(Vector3 eulers) => Rotate(eulers.x, eulers.y, eulers.z);
 
         public void Translate(Vector3 translation) => position += rotation * translation;
-        public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z));
 
-        public Transform parent { get => parentT; set => SetParent(value, true); }
+        public Transform parent { get => parentT; }
 
         public void SetParent(Transform p) => SetParent(p, true);
 
@@ -98,8 +92,6 @@ namespace UnityEngine
             t.gameObject.asset = true;
             foreach (Transform c in t.children) MarkAsset(c);
         }
-
-        public Transform root { get { Transform t = this; while (t.parentT != null) t = t.parentT; return t; } }
 
         public int childCount => children.Count;
 
