@@ -13,9 +13,6 @@ namespace UnityEngine
         internal static bool inOnGUI;
 
         internal static bool Pressed(string text) => inOnGUI && Engine.guiPress != null && Engine.guiPress == text;
-
-        public static bool Button(Rect position, string text) => Pressed(text);
-        public static void Label(Rect position, string text) { }
     }
 
     public sealed class GUILayout
@@ -32,11 +29,5 @@ namespace UnityEngine
         }
 
         public static void Space(float pixels) { }
-        public static void BeginVertical(params GUILayoutOption[] options) { }
-        public static void EndVertical() { }
-        public static void BeginHorizontal(params GUILayoutOption[] options) { }
-        public static void EndHorizontal() { }
-        public static GUILayoutOption Width(float width) => new GUILayoutOption();
-        public static GUILayoutOption Height(float height) => new GUILayoutOption();
     }
 }

@@ -11,29 +11,17 @@ namespace UnityEngine
     {
         int mask;
 
-        public int value { get => mask; set => mask = value; }
-
         public static implicit operator int(LayerMask m) => m.mask;
         public static implicit operator LayerMask(int i) => new LayerMask { mask = i };
 
         static readonly string[] builtinNames = { "Default", "TransparentFX", "Ignore Raycast", null, "Water", "UI" };
 
         public static int NameToLayer(string layerName) => layerName == null ? -1 : Array.IndexOf(builtinNames, layerName);
-
-        public static string LayerToName(int layer) => layer >= 0 && layer < builtinNames.Length ? builtinNames[layer] ?? "" : "";
-
-        public static int GetMask(params string[] layerNames)
-        {
-            int m = 0;
-            foreach (string n in layerNames) { int l = NameToLayer(n); if (l >= 0) m |= 1 << l; }
-            return m;
-        }
     }
 
     public abstract class Collider2D : Behaviour
     {
         public bool isTrigger { get; set; }
-        public Vector2 offset { get; set; }
 
         public Rigidbody2D attachedRigidbody
         {
@@ -48,20 +36,6 @@ namespace UnityEngine
             }
         }
 
-        public Bounds bounds
-        {
-            get
-            {
-                Vector2[] pts = WorldOutline();
-                float z = transform.position.z;
-                var b = new Bounds(new Vector3(pts[0].x, pts[0].y, z), Vector3.zero);
-                foreach (Vector2 p in pts) b.Encapsulate(new Vector3(p.x, p.y, z));
-                return b;
-            }
-        }
-
-        public bool OverlapPoint(Vector2 point) => Contains(point);
-
         // The shape as a polygon in world space (for a circle: its bounding square).
         internal abstract Vector2[] WorldOutline();
         internal virtual bool Contains(Vector2 p) => Geometry.InPolygon(WorldOutline(), p);
@@ -71,7 +45,7 @@ namespace UnityEngine
         internal Vector2[] ToWorld(Vector2[] local)
         {
             var w = new Vector2[local.Length];
-            for (int i = 0; i < local.Length; i++) w[i] = transform.LocalToWorld(local[i] + offset);
+            for (int i = 0; i < local.Length; i++) w[i] = transform.LocalToWorld(local[i]);
             return w;
         }
     }
@@ -91,7 +65,7 @@ namespace UnityEngine
     {
         public float radius { get; set; } = 0.5f;
 
-        Vector2 Center => transform.LocalToWorld(offset);
+        Vector2 Center => transform.position;
         float WorldRadius { get { Vector3 s = transform.lossyScale; return radius * Math.Max(Math.Abs(s.x), Math.Abs(s.y)); } }
 
         internal override Vector2[] WorldOutline()
@@ -167,19 +141,12 @@ namespace UnityEngine
     {
         public Collider2D collider { get; set; }
         public Vector2 point { get; set; }
-        public Vector2 normal { get; set; }
-        public float distance { get; set; }
-        public Transform transform => collider != null ? collider.transform : null;
-        public Rigidbody2D rigidbody => collider != null ? collider.attachedRigidbody : null;
-
-        public static implicit operator bool(RaycastHit2D hit) => hit.collider != null;
     }
 
     public class Physics2D
     {
         public const int IgnoreRaycastLayer = 1 << 2;
         public const int DefaultRaycastLayers = ~IgnoreRaycastLayer;
-        public const int AllLayers = ~0;
 
         // Enabled colliders on live, active objects whose layer is in the mask.
         static List<Collider2D> Colliders(int layerMask)
@@ -217,8 +184,6 @@ namespace UnityEngine
 
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction) => Raycast(origin, direction, Mathf.Infinity, DefaultRaycastLayers);
 
-        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance) => Raycast(origin, direction, distance, DefaultRaycastLayers);
-
         // A zero direction is a point test at the origin (the topmost collider there wins);
         // otherwise the nearest collider the ray enters within the distance.
         public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask)
@@ -237,15 +202,9 @@ namespace UnityEngine
                 if (float.IsNaN(t) || t > distance) continue;
                 if (hit == null || t < best - 1e-6f || (Math.Abs(t - best) <= 1e-6f && Above(c, hit))) { hit = c; best = Math.Min(best, t); }
             }
-            return hit == null ? new RaycastHit2D() : new RaycastHit2D { collider = hit, point = origin + dir * best, distance = best, normal = -dir };
+            return hit == null ? new RaycastHit2D() : new RaycastHit2D { collider = hit, point = origin + dir * best };
         }
-
-        public static Collider2D OverlapPoint(Vector2 point) => OverlapPoint(point, DefaultRaycastLayers);
-
-        public static Collider2D OverlapPoint(Vector2 point, int layerMask) => Topmost(At(point, layerMask));
     }
-
-    public enum RigidbodyType2D { Dynamic = 0, Kinematic = 1, Static = 2 }
 
     // A body without simulation: position and rotation are its transform's; forces do nothing.
     public sealed class Rigidbody2D : Component
@@ -278,13 +237,11 @@ namespace UnityEngine
         public Vector2 velocity { get; set; }
         public float angularVelocity { get; set; }
         public float gravityScale { get; set; } = 1f;
-        public RigidbodyType2D bodyType { get; set; }
-        public bool isKinematic { get => bodyType == RigidbodyType2D.Kinematic; set => bodyType = value ? RigidbodyType2D.Kinematic : RigidbodyType2D.Dynamic; }
+        public bool isKinematic { get; set; }
 
         public void MovePosition(Vector2 position) => this.position = position;
         public void MoveRotation(float angle) => rotation = angle;
         public void AddTorque(float torque) { }   // no simulation here
-        public void AddForce(Vector2 force) { }   // no simulation here
     }
 
     public class Joint2D : Behaviour
@@ -302,7 +259,6 @@ namespace UnityEngine
 
     public sealed class SliderJoint2D : Joint2D
     {
-        public Vector2 anchor { get; set; }
         public Vector2 connectedAnchor { get; set; }   // in the connected body's space, or the world without one
         public float angle { get; set; }
         public bool useLimits { get; set; }
@@ -313,7 +269,7 @@ namespace UnityEngine
         {
             get
             {
-                Vector2 a = transform.LocalToWorld(anchor);
+                Vector2 a = transform.position;
                 Vector2 c = connectedBody != null ? (Vector2)connectedBody.transform.LocalToWorld(connectedAnchor) : connectedAnchor;
                 float rad = angle * Mathf.Deg2Rad;
                 return Vector2.Dot(a - c, new Vector2((float)Math.Cos(rad), (float)Math.Sin(rad)));
@@ -338,11 +294,9 @@ namespace UnityEngine
     // What OnCollisionEnter2D and the like receive; the host makes one and sends it.
     public class Collision2D
     {
-        public Collision2D() { }
-        public Collision2D(Collider2D collider, Collider2D otherCollider = null) { this.collider = collider; this.otherCollider = otherCollider; }
+        public Collision2D(Collider2D collider) { this.collider = collider; }
 
         public Collider2D collider { get; set; }
-        public Collider2D otherCollider { get; set; }
         public Rigidbody2D rigidbody => collider != null ? collider.attachedRigidbody : null;
         public Transform transform => rigidbody != null ? rigidbody.transform : collider != null ? collider.transform : null;
         public GameObject gameObject => transform != null ? transform.gameObject : null;
