@@ -42,8 +42,6 @@ namespace UnityEngine
                         {
                             switch (p.Value.Type)
                             {
-                                case JTokenType.Integer: prefs[p.Key] = p.Value.Value<int>(); break;
-                                case JTokenType.Float: prefs[p.Key] = p.Value.Value<float>(); break;
                                 case JTokenType.String: prefs[p.Key] = p.Value.Value<string>(); break;
                             }
                         }
@@ -59,18 +57,9 @@ namespace UnityEngine
         static T Get<T>(string key, T defaultValue) => Prefs.TryGetValue(key, out object v) && v is T t ? t : defaultValue;
 
         public static string GetString(string key) => Get(key, "");
-        public static string GetString(string key, string defaultValue) => Get(key, defaultValue);
-        public static int GetInt(string key) => Get(key, 0);
-        public static int GetInt(string key, int defaultValue) => Get(key, defaultValue);
-        public static float GetFloat(string key) => Get(key, 0f);
-        public static float GetFloat(string key, float defaultValue) => Get(key, defaultValue);
 
         public static void SetString(string key, string value) => Set(key, value ?? "");
-        public static void SetInt(string key, int value) => Set(key, value);
-        public static void SetFloat(string key, float value) => Set(key, value);
 
-        public static bool HasKey(string key) => Prefs.ContainsKey(key);
-        public static void DeleteKey(string key) { if (Prefs.Remove(key)) Save(); }
         public static void DeleteAll() { Prefs.Clear(); Save(); }
 
         public static void Save()
@@ -79,12 +68,6 @@ namespace UnityEngine
             foreach (KeyValuePair<string, object> p in Prefs) json[p.Key] = JToken.FromObject(p.Value);
             File.WriteAllText(FilePath, json.ToString());
         }
-    }
-
-    public enum RuntimePlatform
-    {
-        OSXEditor = 0, OSXPlayer = 1, WindowsPlayer = 2, WindowsEditor = 7, IPhonePlayer = 8,
-        Android = 11, LinuxPlayer = 13, LinuxEditor = 16, WebGLPlayer = 17
     }
 
     public sealed class Application
@@ -104,10 +87,7 @@ namespace UnityEngine
             }
         }
 
-        public static string dataPath => AppContext.BaseDirectory;
         public static int targetFrameRate { get; set; } = -1;
-        public static RuntimePlatform platform => RuntimePlatform.LinuxPlayer;
-        public static bool isMobilePlatform => false;
 
         public static void OpenURL(string url) => Engine.openedURLs.Add(url);
 
@@ -228,12 +208,8 @@ namespace UnityEngine
         }
 
         public static void Log(object message) => Write("", message);
-        public static void Log(object message, Object context) => Write("", message);
         public static void LogWarning(object message) => Write("Warning: ", message);
-        public static void LogWarning(object message, Object context) => Write("Warning: ", message);
         public static void LogError(object message) => Write("Error: ", message);
-        public static void LogError(object message, Object context) => Write("Error: ", message);
-        public static void LogFormat(string format, params object[] args) => Write("", string.Format(format, args));
 
         public static void LogException(Exception exception)
         {
