@@ -6,8 +6,6 @@ namespace UnityEngine
     {
         public AudioClip() { }
         public AudioClip(string name) { this.name = name; }
-
-        public float length => 0f;
     }
 
     public sealed class AudioSource : Behaviour
@@ -16,12 +14,8 @@ namespace UnityEngine
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
-        public bool mute { get; set; }
         public bool playOnAwake { get; set; } = true;
-        public float time { get; set; }
         public bool isPlaying { get; private set; }
-
-        bool paused;
 
         // Only an enabled source on an active (scene) object plays, as in Unity.
         bool CanPlay => enabled && !destroyed && gameObject.activeInHierarchy && !gameObject.asset;
@@ -33,8 +27,6 @@ namespace UnityEngine
                 Debug.LogWarning("Can not play a disabled audio source");
                 return;
             }
-            paused = false;
-            time = 0;
             if (clip == null) return;
             isPlaying = true;
             Engine.soundsPlayed.Add(clip.name);
@@ -49,21 +41,7 @@ namespace UnityEngine
             Engine.soundsPlayed.Add(clip.name);
         }
 
-        public void Stop() { isPlaying = false; paused = false; time = 0; }
-
-        public void Pause()
-        {
-            if (!isPlaying) return;
-            isPlaying = false;
-            paused = true;
-        }
-
-        public void UnPause()
-        {
-            if (!paused) return;
-            paused = false;
-            isPlaying = true;
-        }
+        public void Stop() { isPlaying = false; }
 
         internal override void OnEnabledByEngine()
         {
