@@ -1,9 +1,6 @@
 // Stand-in for the Unity engine (UnityEngine): cameras (orthographic screen/world conversion),
 // the screen, renderers, sprites, colours, Canvas and TextMesh. Nothing is drawn; they hold what
 // the game sets.
-using System;
-using System.Globalization;
-
 namespace UnityEngine
 {
     public sealed class Screen
@@ -15,11 +12,8 @@ namespace UnityEngine
     public sealed class Camera : Behaviour
     {
         float size = 5f;
-        float aspectValue = -1f;
 
         public float orthographicSize { get => size; set => size = value; }
-        public bool orthographic { get; set; } = true;
-        public float aspect { get => aspectValue > 0 ? aspectValue : Screen.width / (float)Screen.height; set => aspectValue = value; }
 
         // The first live, active, enabled camera on an object tagged "MainCamera".
         public static Camera main
@@ -63,8 +57,6 @@ namespace UnityEngine
     {
         public Sprite sprite { get; set; }
         public Color color { get; set; } = Color.white;
-        public bool flipX { get; set; }
-        public bool flipY { get; set; }
     }
 
     public sealed class Sprite : Object
@@ -74,17 +66,14 @@ namespace UnityEngine
     }
 
     [RequireComponent(typeof(RectTransform))]
-    public sealed class Canvas : Behaviour
-    {
-        public int sortingOrder { get; set; }
-    }
+    public sealed class Canvas : Behaviour { }
 
     public sealed class TextMesh : Component
     {
         public string text { get; set; } = "";
     }
 
-    public struct Color : IEquatable<Color>
+    public struct Color
     {
         public float r, g, b, a;
 
@@ -94,32 +83,8 @@ namespace UnityEngine
         public static Color black => new Color(0, 0, 0, 1);
         public static Color white => new Color(1, 1, 1, 1);
         public static Color clear => new Color(0, 0, 0, 0);
-        public static Color red => new Color(1, 0, 0, 1);
-        public static Color green => new Color(0, 1, 0, 1);
-        public static Color blue => new Color(0, 0, 1, 1);
-        public static Color yellow => new Color(1, 0.92156863f, 0.015686275f, 1);
-        public static Color gray => new Color(0.5f, 0.5f, 0.5f, 1);
-
-        public static Color Lerp(Color x, Color y, float t)
-        {
-            t = Mathf.Clamp01(t);
-            return new Color(x.r + (y.r - x.r) * t, x.g + (y.g - x.g) * t, x.b + (y.b - x.b) * t, x.a + (y.a - x.a) * t);
-        }
-
-        public static Color operator *(Color c, float f) => new Color(c.r * f, c.g * f, c.b * f, c.a * f);
-        public static bool operator ==(Color x, Color y)
-        {
-            float dr = x.r - y.r, dg = x.g - y.g, db = x.b - y.b, da = x.a - y.a;
-            return dr * dr + dg * dg + db * db + da * da < 1e-10f;
-        }
-        public static bool operator !=(Color x, Color y) => !(x == y);
 
         public static implicit operator Color(Color32 c) => new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f);
-
-        public bool Equals(Color o) => r.Equals(o.r) && g.Equals(o.g) && b.Equals(o.b) && a.Equals(o.a);
-        public override bool Equals(object other) => other is Color c && Equals(c);
-        public override int GetHashCode() => r.GetHashCode() ^ (g.GetHashCode() << 2) ^ (b.GetHashCode() >> 2) ^ (a.GetHashCode() >> 1);
-        public override string ToString() => string.Format(CultureInfo.InvariantCulture, "RGBA({0:F3}, {1:F3}, {2:F3}, {3:F3})", r, g, b, a);
     }
 
     public struct Color32
@@ -127,10 +92,5 @@ namespace UnityEngine
         public byte r, g, b, a;
 
         public Color32(byte r, byte g, byte b, byte a) { this.r = r; this.g = g; this.b = b; this.a = a; }
-
-        static byte Byte(float f) => (byte)Math.Round(Mathf.Clamp01(f) * 255f);
-        public static implicit operator Color32(Color c) => new Color32(Byte(c.r), Byte(c.g), Byte(c.b), Byte(c.a));
-
-        public override string ToString() => "RGBA(" + r + ", " + g + ", " + b + ", " + a + ")";
     }
 }
