@@ -1,27 +1,8 @@
 // Stand-in for the Unity engine's UI package (UnityEngine.UI) and UnityEngine.Events: Text,
-// Image, Button, ScrollRect and UnityEvent. Nothing is drawn; they hold what the game sets.
-using System;
-using System.Collections.Generic;
-using UnityEngine.Events;
-
+// Image, Button, ScrollRect and UnityAction. Nothing is drawn; they hold what the game sets.
 namespace UnityEngine.Events
 {
-    public delegate void UnityAction();
     public delegate void UnityAction<T0, T1>(T0 arg0, T1 arg1);
-
-    [Serializable]
-    public class UnityEvent
-    {
-        readonly List<UnityAction> listeners = new List<UnityAction>();
-
-        public void AddListener(UnityAction call) => listeners.Add(call);
-        public void RemoveAllListeners() => listeners.Clear();
-
-        public void Invoke()
-        {
-            foreach (UnityAction call in listeners.ToArray()) call();
-        }
-    }
 }
 
 namespace UnityEngine.UI
@@ -48,17 +29,10 @@ namespace UnityEngine.UI
         public bool interactable { get; set; } = true;
     }
 
-    public class Button : Selectable
-    {
-        [Serializable]
-        public class ButtonClickedEvent : UnityEvent { }
-
-        public ButtonClickedEvent onClick { get; set; } = new ButtonClickedEvent();
-    }
+    public class Button : Selectable { }
 
     public class ScrollRect : MonoBehaviour
     {
         public bool horizontal { get; set; } = true;
-        public bool vertical { get; set; } = true;
     }
 }
