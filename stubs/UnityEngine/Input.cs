@@ -6,31 +6,27 @@ namespace UnityEngine
 {
     public enum KeyCode
     {
-        None = 0, Backspace = 8, Tab = 9, Return = 13, Escape = 27, Space = 32,
-        UpArrow = 273, DownArrow = 274, RightArrow = 275, LeftArrow = 276,
-        Mouse0 = 323, Mouse1 = 324, Mouse2 = 325
+        Escape = 27
     }
 
     public enum TouchPhase { Began = 0, Moved = 1, Stationary = 2, Ended = 3, Canceled = 4 }
 
     public struct Touch
     {
-        public int fingerId { get; set; }
+        public int fingerId { get; }
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
         public TouchPhase phase { get; set; }
     }
 
     public sealed class Input
     {
         static bool mouseNow, mouseBefore;
-        static HashSet<KeyCode> keysNow = new HashSet<KeyCode>(), keysBefore = new HashSet<KeyCode>();
+        static HashSet<KeyCode> keysNow = new HashSet<KeyCode>();
 
         internal static void NewFrame()
         {
             mouseBefore = mouseNow;
             mouseNow = Engine.mouseButton;
-            keysBefore = keysNow;
             keysNow = new HashSet<KeyCode>(Engine.keys);
         }
 
@@ -38,7 +34,6 @@ namespace UnityEngine
         {
             mouseNow = mouseBefore = false;
             keysNow = new HashSet<KeyCode>();
-            keysBefore = new HashSet<KeyCode>();
         }
 
         public static Vector3 mousePosition => Engine.mousePosition;
@@ -48,8 +43,6 @@ namespace UnityEngine
         public static bool GetMouseButtonUp(int button) => button == 0 && !mouseNow && mouseBefore;
 
         public static bool GetKey(KeyCode key) => keysNow.Contains(key);
-        public static bool GetKeyDown(KeyCode key) => keysNow.Contains(key) && !keysBefore.Contains(key);
-        public static bool GetKeyUp(KeyCode key) => !keysNow.Contains(key) && keysBefore.Contains(key);
 
         public static int touchCount => Engine.touches.Count;
         public static Touch[] touches => Engine.touches.ToArray();
