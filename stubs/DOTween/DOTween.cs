@@ -1,5 +1,5 @@
 // Stand-in for DOTween (DG.Tweening): a small working replacement, not the real library.
-// DOTween: creating and killing tweens. TweenRunner: the hidden "[DOTween]" object that plays them.
+// DOTween: creating tweens. TweenRunner: the hidden "[DOTween]" object that plays them.
 using System.Collections.Generic;
 using UnityEngine;
 

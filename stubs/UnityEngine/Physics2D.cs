@@ -264,7 +264,7 @@ namespace UnityEngine
         public bool useLimits { get; set; }
         public JointTranslationLimits2D limits { get; set; }
 
-        // How far the body's anchor is from the connected anchor along the joint's axis.
+        // How far the body's position is from the connected anchor along the joint's axis.
         public float jointTranslation
         {
             get
