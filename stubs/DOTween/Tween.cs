@@ -48,8 +48,7 @@ namespace DG.Tweening
             if (killed) return false;
             if (TargetDestroyed) { killed = true; return false; }
             elapsed += deltaTime;
-            float time = elapsed;
-            if (time < Duration()) { Goto(time); return true; }
+            if (elapsed < Duration()) { Goto(elapsed); return true; }
             Finish();
             return false;
         }
@@ -119,8 +118,7 @@ namespace DG.Tweening
                 from = getter();
                 to = relative ? add(from, endValue) : endValue;
             }
-            float f = e;
-            setter(f <= 0 ? from : f == 1 ? to : lerp(from, to, f));
+            setter(e <= 0 ? from : e == 1 ? to : lerp(from, to, e));
         }
     }
 }

@@ -39,12 +39,7 @@ namespace UnityEngine
                     try
                     {
                         foreach (KeyValuePair<string, JToken> p in JObject.Parse(File.ReadAllText(file)))
-                        {
-                            switch (p.Value.Type)
-                            {
-                                case JTokenType.String: prefs[p.Key] = p.Value.Value<string>(); break;
-                            }
-                        }
+                            if (p.Value.Type == JTokenType.String) prefs[p.Key] = p.Value.Value<string>();
                     }
                     catch (JsonException e) { Debug.LogError("PlayerPrefs: cannot read " + file + ": " + e.Message); }
                 }

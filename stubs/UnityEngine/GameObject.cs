@@ -84,8 +84,7 @@ namespace UnityEngine
                 return null;
             }
             foreach (RequireComponent req in type.GetCustomAttributes(typeof(RequireComponent), true))
-                foreach (Type needed in new[] { req.m_Type0 })
-                    if (needed != null && needed != type && GetComponent(needed) == null) AddComponent(needed);
+                if (req.m_Type0 != null && req.m_Type0 != type && GetComponent(req.m_Type0) == null) AddComponent(req.m_Type0);
             if (typeof(RectTransform).IsAssignableFrom(type))
             {
                 if (!(transform is RectTransform)) ReplaceTransform(new RectTransform());

@@ -61,7 +61,7 @@ namespace UnityEngine
 
         public void Translate(Vector3 translation) => position += rotation * translation;
 
-        public Transform parent { get => parentT; }
+        public Transform parent => parentT;
 
         public void SetParent(Transform p) => SetParent(p, true);
 
