@@ -45,6 +45,6 @@ public class FacebookMenuTests : GameTest
         Assert.Equal(("coins_pack", 1), Assert.Single(FB.Canvas.payments));
         Assert.Equal("Error Response: No Facebook here: the payment was not made.", pay.Status);
         Assert.Equal(pay.Status, LogView.Lines[^1]);
-        Assert.DoesNotContain(Engine.log, l => l.Contains("Exception"));
+        NoExceptions();
     }
 }

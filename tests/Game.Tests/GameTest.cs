@@ -44,6 +44,31 @@ public abstract class GameTest : IDisposable
         Engine.Step();
     }
 
+    protected static string Scene => SceneManager.GetActiveScene().name;
+
+    protected static bool Shown(string menu) => GameManager.GetMenu(menu).GetComponent<Canvas>().enabled;
+
+    protected static bool Flag(string name) => GameManager.VarManager.GetBool(name);
+
+    /// <summary>The line showing in the "Speech" menu.</summary>
+    protected static string Speech => GameManager.GetMenu("Speech").GetComponentInChildren<UnityEngine.UI.Text>().text;
+
+    /// <summary>No game message threw (the engine logs what a message throws, as Unity does).</summary>
+    protected static void NoExceptions() => Assert.DoesNotContain(Engine.log, l => l.Contains("Exception"));
+
+    /// <summary>Presses at from, holds the mouse at to for frames (during runs after the press), releases.</summary>
+    protected static void Drag(Vector3 from, Vector3 to, int frames = 60, Action during = null)
+    {
+        Engine.mousePosition = Camera.main.WorldToScreenPoint(from);
+        Engine.mouseButton = true;
+        Engine.Step();
+        during?.Invoke();
+        Engine.mousePosition = Camera.main.WorldToScreenPoint(to);
+        Engine.Step(frames);
+        Engine.mouseButton = false;
+        Engine.Step();
+    }
+
     public void Dispose()
     {
         if (Directory.Exists(dataDir)) Directory.Delete(dataDir, true);

@@ -23,10 +23,6 @@ public class MenuJobsTests : GameTest
 
     static T InMenu<T>(string menu) => GameManager.GetMenu(menu).GetComponentInChildren<T>();
 
-    static bool Shown(string menu) => GameManager.GetMenu(menu).GetComponent<Canvas>().enabled;
-
-    static void NoExceptions() => Assert.DoesNotContain(Engine.log, l => l.Contains("Exception"));
-
     [Fact]
     public void HintShowsStageTextPausesAndLocksTheButtonFor90Seconds()
     {

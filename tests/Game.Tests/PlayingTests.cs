@@ -23,9 +23,6 @@ public class PlayingTests : GameTest
         return act;
     }
 
-    static string Scene => SceneManager.GetActiveScene().name;
-    static Text SpeechText => GameManager.GetMenu("Speech").GetComponentInChildren<Text>();
-    static bool Shown(string menu) => GameManager.GetMenu(menu).GetComponent<Canvas>().enabled;
     static Image SelectedSlot => GameManager.GetMenu("InvButton").GetComponentInChildren<SelectedSlotScript>().GetComponent<Image>();
 
     /// <summary>The strip's slots that show an item.</summary>
@@ -79,7 +76,7 @@ public class PlayingTests : GameTest
         Room("MainHall", hall);
         Engine.ClickWorld(new Vector3(0, 0, 0));
         Assert.True(Shown("Speech"));
-        Assert.Equal("The door is locked.", SpeechText.text);
+        Assert.Equal("The door is locked.", Speech);
         Engine.Wait(2.1f);
         Assert.False(Shown("Speech"));
         Assert.Equal("MainHall", Scene);
@@ -115,7 +112,7 @@ public class PlayingTests : GameTest
         Assert.Equal(new Vector3(5, 2, -10), Camera.main.transform.position);
         Assert.Equal(2, Camera.main.orthographicSize);
         Assert.Equal(0, seen.layer);
-        Assert.DoesNotContain(Engine.log, l => l.Contains("Exception"));
+        NoExceptions();
     }
 
     [Fact]
@@ -140,7 +137,7 @@ public class PlayingTests : GameTest
         Assert.True(SelectedSlot.enabled);
         Assert.Equal("Dagger", SelectedSlot.sprite.name);
         Assert.Equal(new[] { "Hat", "Dagger" }, Strip().Select(s => s.GetComponent<Image>().sprite.name));
-        Assert.DoesNotContain(Engine.log, l => l.Contains("Exception"));
+        NoExceptions();
     }
 
     [Fact]
@@ -179,7 +176,7 @@ public class PlayingTests : GameTest
         Assert.True(scarecrow.hat.enabled);
         Assert.Equal(new[] { "Dagger" }, Strip().Select(s => s.slotItem.name));
         Assert.Null(GameManager.currentItem);
-        Assert.DoesNotContain(Engine.log, l => l.Contains("Exception"));
+        NoExceptions();
     }
 
     [Fact]
@@ -190,17 +187,17 @@ public class PlayingTests : GameTest
             GameManager.inventory.AddItem(name);
 
         Drop("BambooStick", "BrokenOar");
-        Assert.Equal("I set the bamboo stick along the broken oar.", SpeechText.text);
+        Assert.Equal("I set the bamboo stick along the broken oar.", Speech);
         Drop("BoatRope", "BambooOar");
-        Assert.Equal("I tied the bamboo to the oar with the rope. It will hold.", SpeechText.text);
+        Assert.Equal("I tied the bamboo to the oar with the rope. It will hold.", Speech);
         Drop("Dagger", "Pouch");
-        Assert.Equal("I cut the pouch open with the dagger. A dragon medal was inside!", SpeechText.text);
+        Assert.Equal("I cut the pouch open with the dagger. A dragon medal was inside!", Speech);
         Assert.Equal(new[] { "Dagger", "CombinedOar", "MedalDragon" }, Strip().Select(s => s.slotItem.name));
         Assert.True(GameManager.GetInvItem("Pouch").used && !GameManager.GetInvItem("Dagger").used);
         Assert.True(GameManager.GetInvItem("MedalDragon").picked);
 
         Drop("Dagger", "CombinedOar");
-        Assert.Equal("These don't go together.", SpeechText.text);
+        Assert.Equal("These don't go together.", Speech);
         Assert.Equal(3, GameManager.inventory.items.Count);
 
         // The mixing slot keeps the first item dropped on it and combines the second with it.
@@ -215,7 +212,7 @@ public class PlayingTests : GameTest
         Assert.Null(mix.slotItem);
         Assert.True(GameManager.inventory.Contains("ScarecrowChest"));
         Assert.False(GameManager.inventory.Contains("Sack") || GameManager.inventory.Contains("Straw"));
-        Assert.DoesNotContain(Engine.log, l => l.Contains("Exception"));
+        NoExceptions();
     }
 
     [Fact]
@@ -273,6 +270,6 @@ public class PlayingTests : GameTest
         Assert.True(talk == null);
         Engine.Wait(5);
         Assert.Equal(2, loads);
-        Assert.DoesNotContain(Engine.log, l => l.Contains("Exception"));
+        NoExceptions();
     }
 }

@@ -86,20 +86,6 @@ public class PuzzleTests1 : GameTest
         Tap(c);
     }
 
-    /// <summary>Presses at from, drags to to over frames (the physics reports what the move
-    /// touched), releases.</summary>
-    static void Drag(Vector3 from, Vector3 to, int frames, Action during = null)
-    {
-        Engine.mousePosition = OnScreen(from);
-        Engine.mouseButton = true;
-        Engine.Step();
-        during?.Invoke();
-        Engine.mousePosition = OnScreen(to);
-        Engine.Step(frames);
-        Engine.mouseButton = false;
-        Engine.Step();
-    }
-
     /// <summary>One finger on the screen at world, in phase, for a frame.</summary>
     static void Finger(TouchPhase phase, Vector3 world)
     {
@@ -127,13 +113,9 @@ public class PuzzleTests1 : GameTest
     }
 
     static int NoRay => LayerMask.NameToLayer("Ignore Raycast");
-    static bool Flag(string name) => GameManager.VarManager.GetBool(name);
     static bool Has(string item) => GameManager.inventory.Contains(item);
     static GameState State => GameManager.VarManager.state;
-    static string Scene => SceneManager.GetActiveScene().name;
-    static string Speech => GameManager.GetMenu("Speech").GetComponentInChildren<Text>().text;
     static string Loc(string key) => LanguageManager.Instance.GetTextValue(key);
-    static void NoErrors() => Assert.DoesNotContain(Engine.log, l => l.Contains("Exception"));
 
     // ---- job 17 ----
 
@@ -193,7 +175,7 @@ public class PuzzleTests1 : GameTest
         Use("CombinedOar", boat);
         Engine.Wait(1.1f);
         Assert.Equal("MainScene", Scene);
-        NoErrors();
+        NoExceptions();
     }
 
     // ---- job 18 ----
@@ -301,7 +283,7 @@ public class PuzzleTests1 : GameTest
         Assert.Equal("FireOn", fireCloseup.sprite.name);
         Assert.False(egg.GetComponent<BoxCollider2D>().enabled || campfire.potFilled.enabled);
         Assert.False(potOnFire.enabled);
-        NoErrors();
+        NoExceptions();
     }
 
     // ---- job 19 ----
@@ -472,7 +454,7 @@ public class PuzzleTests1 : GameTest
         Tap(keyhole);
         Tap(upperKey);
         Assert.True(Flag("KeyHoleKeyDone") && Has("UpperRoomKey"));
-        NoErrors();
+        NoExceptions();
     }
 
     // ---- job 20 ----
@@ -570,7 +552,7 @@ public class PuzzleTests1 : GameTest
         Engine.Wait(0.6f);
         Assert.True(Flag("DialPuzzleDone"));
         Assert.False(drawer.enabled);
-        NoErrors();
+        NoExceptions();
     }
 
     // ---- job 21 ----
@@ -624,6 +606,6 @@ public class PuzzleTests1 : GameTest
         Assert.False(rotator.GetComponent<CircleCollider2D>().enabled);
         Engine.Wait(0.6f);
         Assert.Equal("JungleTransition", Scene);
-        NoErrors();
+        NoExceptions();
     }
 }

@@ -10,8 +10,6 @@ using Xunit;
 public class PuzzleTests2 : GameTest
 {
     static Vector3 P(float x, float y) => new Vector3(x, y, 0);
-    static bool Flag(string name) => GameManager.VarManager.GetBool(name);
-    static string Scene => SceneManager.GetActiveScene().name;
 
     /// <summary>An object at pos with components T and extra (a sprite, a sound source, a box collider by default).</summary>
     static T Obj<T>(Vector3 pos, params Type[] extra) where T : Component
@@ -39,16 +37,12 @@ public class PuzzleTests2 : GameTest
         Engine.ClickWorld(pos);
     }
 
-    static void NoExceptions() => Assert.DoesNotContain(Engine.log, l => l.Contains("Exception"));
-
     static SpriteRenderer Sprite(string tag = "Untagged")
     {
         SpriteRenderer sr = new GameObject(tag).AddComponent<SpriteRenderer>();
         sr.tag = tag;
         return sr;
     }
-
-    static string Said => GameManager.GetMenu("Speech").GetComponentInChildren<UnityEngine.UI.Text>().text;
 
     /// <summary>
     /// A dial the player turns with the mouse (RotateWithMouse on a body with a polygon collider).
@@ -59,18 +53,6 @@ public class PuzzleTests2 : GameTest
         dial.GetComponent<PolygonCollider2D>().points = new[] { new Vector2(-2, -2), new Vector2(2, -2), new Vector2(2, 2), new Vector2(-2, 2) };
         dial.GetComponent<PolygonCollider2D>().enabled = colliderOn;
         return dial.gameObject;
-    }
-
-    /// <summary>Presses at from, holds the mouse at to for frames, releases.</summary>
-    static void Drag(Vector3 from, Vector3 to, int frames = 60)
-    {
-        Engine.mousePosition = Camera.main.WorldToScreenPoint(from);
-        Engine.mouseButton = true;
-        Engine.Step();
-        Engine.mousePosition = Camera.main.WorldToScreenPoint(to);
-        Engine.Step(frames);
-        Engine.mouseButton = false;
-        Engine.Step();
     }
 
     /// <summary>Presses on the dial one unit right of its centre and circles the mouse degrees round it.</summary>
@@ -134,7 +116,7 @@ public class PuzzleTests2 : GameTest
             door.GetComponent<Hotspot>().itemInteraction = door.gameObject.AddComponent<EdgeDoor>();
         });
         Engine.ClickWorld(P(3, 0));
-        Assert.Equal("The door is locked.", Said);
+        Assert.Equal("The door is locked.", Speech);
         Use("EdgeDoorKey", P(3, 0));
         Assert.True(Flag("EdgeDoorOpened"));
         Assert.Equal("OlsonEdge", Scene);
@@ -258,7 +240,7 @@ public class PuzzleTests2 : GameTest
             take.GetComponent<ItemJewelInt>().s_jewel = dial2.AddComponent<Jewel_Colorizer>().s_jewel = take.s_jewel;
         });
         Engine.ClickWorld(P(-6, 2));
-        Assert.Equal("I need to fill the beaker first.", Said);
+        Assert.Equal("I need to fill the beaker first.", Speech);
         Use("GreenBottle", P(-6, 4));
         Engine.Wait(0.1f);
         Use("RedBottle", P(-4, 4));
@@ -268,7 +250,7 @@ public class PuzzleTests2 : GameTest
         Assert.False(GameManager.inventory.Contains("WhiteBottle"));
         for (int k = 0; k < 3; k++) Engine.ClickWorld(P(2 * k - 6, 2));
         Use("Jewel1", P(-6, -2));   // the white beaker is not set yet
-        Assert.Equal("I have to adjust the beakers first.", Said);
+        Assert.Equal("I have to adjust the beakers first.", Speech);
         Assert.True(GameManager.inventory.Contains("Jewel1"));
         Engine.ClickWorld(P(0, 2));
         Engine.ClickWorld(P(4, 2));
@@ -325,7 +307,7 @@ public class PuzzleTests2 : GameTest
         SeedsPlate plate = null;
         Room("WizardhouseExterior", () => { plate = Spot<SeedsPlate>(P(0, 0), true); (plate.corn, plate.HSseedplate) = (Sprite(), plate.GetComponent<Hotspot>()); });
         Use("CornSeedsRaw", P(0, 0));
-        Assert.Equal("The seeds need to be mixed with honey first.", Said);
+        Assert.Equal("The seeds need to be mixed with honey first.", Speech);
         GameManager.inventory.AddItem("CornSeeds");
         Use("CornSeeds", P(0, 0));
         Assert.True(Flag("SeedsUsed") && plate.corn.enabled);

@@ -12,10 +12,6 @@ using Xunit;
 /// <summary>Jobs 1-5: start, continue, save and leave, reset, music and sound switches.</summary>
 public class StartTests : GameTest
 {
-    static string Active => SceneManager.GetActiveScene().name;
-
-    static bool Shown(string menu) => GameManager.GetMenu(menu).GetComponent<Canvas>().enabled;
-
     static void Go(string scene, float seconds = 0)
     {
         SceneManager.LoadScene(scene);
@@ -42,9 +38,9 @@ public class StartTests : GameTest
     {
         SceneManager.LoadScene(0);
         Engine.Step();
-        Assert.Equal("Splash", Active);
+        Assert.Equal("Splash", Scene);
         Engine.Wait(8f);
-        Assert.Equal("MenuScene", Active);
+        Assert.Equal("MenuScene", Scene);
         Assert.False(Shown("Speech") || Shown("HelpButton") || Shown("HUD"));
         Assert.True(Shown("InvButton"));
 
@@ -69,7 +65,7 @@ public class StartTests : GameTest
     {
         Go("MenuScene", 4f);
         PressPlay();
-        Assert.Equal("BoatSceneDialogues", Active);
+        Assert.Equal("BoatSceneDialogues", Scene);
         Assert.Equal("GameMusic", PlayMusic.instance.GetComponent<AudioSource>().clip.name);
 
         GameManager.VarManager.SetBool("MainDoorOpened", true);
@@ -82,7 +78,7 @@ public class StartTests : GameTest
 
         Go("MenuScene", 4f);
         PressPlay();
-        Assert.Equal("Kitchen", Active);
+        Assert.Equal("Kitchen", Scene);
         Assert.True(GameManager.VarManager.GetBool("MainDoorOpened"));
         Assert.Equal(GameState.House_UpperRoomLocked, GameManager.VarManager.state);
         Assert.True(GameManager.inventory.Contains("Dagger"));
@@ -108,7 +104,7 @@ public class StartTests : GameTest
         Assert.Contains(saved.vars, v => v.name == "MainDoorOpened" && v.boolValue);
         Assert.False(Engine.quitCalled);
         Engine.Wait(8f);
-        Assert.Equal("MenuScene", Active);
+        Assert.Equal("MenuScene", Scene);
 
         Escape();
         Assert.True(Engine.quitCalled);
@@ -142,7 +138,7 @@ public class StartTests : GameTest
         Assert.DoesNotContain(GameManager.dataInv, i => i.picked || i.used);
         Assert.Empty(GameManager.inventory.items);
         Assert.Empty(GameManager.inventory.newItems);
-        Assert.Equal(LanguageManager.Instance.GetTextValue("Loc.Reset"), GameManager.GetMenu("Speech").GetComponentInChildren<Text>().text);
+        Assert.Equal(LanguageManager.Instance.GetTextValue("Loc.Reset"), Speech);
         menu.Find("No").GetComponent<CloseResetMenu>().OnPointerClick(null);
         Assert.False(Shown("ResetMenu"));
 
