@@ -48,7 +48,7 @@ public class Hotspot : MonoBehaviour
         if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended)
         {
             if (EventSystem.current.IsPointerOverGameObject(Input.GetTouch(0).fingerId)) return false;
-            return Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position), Vector2.zero).collider == GetComponent<Collider2D>();
+            return IsUnder(Input.GetTouch(0).position);
         }
         return false;
     }
@@ -59,6 +59,11 @@ public class Hotspot : MonoBehaviour
     protected bool onMouseUp()
     {
         if (!Input.GetMouseButtonUp(0) || EventSystem.current.IsPointerOverGameObject()) return false;
-        return Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.mousePosition), Vector2.zero).collider == GetComponent<Collider2D>();
+        return IsUnder(Input.mousePosition);
+    }
+
+    bool IsUnder(Vector2 screenPoint)
+    {
+        return Physics2D.Raycast(Camera.main.ScreenToWorldPoint(screenPoint), Vector2.zero).collider == GetComponent<Collider2D>();
     }
 }
