@@ -38,8 +38,6 @@ public class CheckNumberPuzzle : MonoBehaviour
         {
             puzzleDone = true;
             print("puzzle done.....");
-            // This uses VariableManager with the value before the name, unlike the VarManager
-            // calls elsewhere.
             GameManager.VarManager.SetBool("CabPuzzleDone", true);
             i.Interact();
         }

@@ -19,7 +19,8 @@ public class EndGame : Interaction {
 
 		GA_Start.Instance.CustomEventLog ("Ended Game ","Game Finished", 1);
 		GameManager.SceneSwitch("MenuScene"); 
-		// ResetGame must be on the same GameObject.
+		// ResetGame must be on the same GameObject; the save is deleted too, as the reset menu does.
+		SaveSystem.DeleteSave();
 		GetComponent<ResetGame>().Interact();
 
 	}

@@ -75,8 +75,8 @@ public class GameInit : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-        // GetKey is true on every frame the key is held.
-        if (Input.GetKey(KeyCode.Escape))
+        // GetKeyDown is true only on the frame the key goes down.
+        if (Input.GetKeyDown(KeyCode.Escape))
         {
             // Scenes with build index above 1 return to scene 0; index 0 and 1 quit.
             if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex > 1)

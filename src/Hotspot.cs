@@ -1,16 +1,19 @@
 using UnityEngine;
 using UnityEngine.EventSystems;
+using SmartLocalization;
 
 /// <summary>
 /// A clickable area of a room. A tap or click released on it runs interaction; released while an
-/// inventory item is held, it runs itemInteraction instead. Nothing runs while the game is paused
-/// or when the release is over the UI.
+/// inventory item is held, it runs itemInteraction instead: when itemName names the one item that
+/// itemInteraction takes, any other item is refused with "Loc.CantWork"; left empty, every item
+/// goes to itemInteraction. Nothing runs while the game is paused or when the release is over the UI.
 /// </summary>
 [RequireComponent(typeof(BoxCollider2D))]
 public class Hotspot : MonoBehaviour
 {
     public Interaction interaction;
     public Interaction itemInteraction;
+    public string itemName;
 
     void Update()
     {
@@ -19,7 +22,9 @@ public class Hotspot : MonoBehaviour
         {
             if (GameManager.currentItem != null)
             {
-                if (itemInteraction != null) itemInteraction.Interact();
+                if (!string.IsNullOrEmpty(itemName) && GameManager.currentItem.name != itemName)
+                    GameManager.PlaySpeech(LanguageManager.Instance.GetTextValue("Loc.CantWork"), true);
+                else if (itemInteraction != null) itemInteraction.Interact();
             }
             else if (interaction != null)
             {

@@ -3,8 +3,9 @@ using UnityEngine;
 
 /// <summary>
 /// The items the player holds, on the GameManager object. Items are the item database's own
-/// objects, added by name or ID, each at most once; newItems keeps the items set aside while a
-/// chapter is played without them.
+/// objects, added by name or ID, each at most once, and marked picked as they are added; an item
+/// removed while it shows in the selected slot leaves the slot too. newItems keeps the items set
+/// aside while a chapter is played without them.
 /// </summary>
 public class Inventory : MonoBehaviour
 {
@@ -24,12 +25,14 @@ public class Inventory : MonoBehaviour
     public void RemoveItem(string name)
     {
         items.RemoveAll(item => item.name == name);
+        if (GameManager.slotItem != null && GameManager.slotItem.name == name) EmptySlot();
         UpdateStrip();
     }
 
     public void RemoveItem(int id)
     {
         items.RemoveAll(item => item.ID == id);
+        if (GameManager.slotItem != null && GameManager.slotItem.ID == id) EmptySlot();
         UpdateStrip();
     }
 
@@ -41,8 +44,15 @@ public class Inventory : MonoBehaviour
     void Add(Item item)
     {
         if (item == null || items.Contains(item)) return;
+        item.picked = true;
         items.Add(item);
         UpdateStrip();
+    }
+
+    static void EmptySlot()
+    {
+        GameManager.slotItem = null;
+        SelectedSlotScript.EmptySlot();
     }
 
     /// <summary>

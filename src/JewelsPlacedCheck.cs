@@ -31,7 +31,6 @@ public class JewelsPlacedCheck : MonoBehaviour {
             GameManager.VarManager.GetBool("BrownJewelPlacedOnPuzzle") && 
             GameManager.VarManager.GetBool("PurpleJewelPlacedOnPuzzle"))
         {
-            // This SetBool takes the value before the name.
             GameManager.VarManager.SetBool("AllJewelsPlacedOnPuzzle", true);
         }
 

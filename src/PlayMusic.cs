@@ -56,9 +56,9 @@ public class PlayMusic : MonoBehaviour {
 
 	void Update()
 		{         
-			// Escape, which is also the Android back button, switches to the menu scene on every
-			// frame it is held.
-			if (Input.GetKey(KeyCode.Escape)){
+			// Escape, which is also the Android back button, switches to the menu scene on the
+			// frame it is pressed.
+			if (Input.GetKeyDown(KeyCode.Escape)){
 			    GameManager.SceneSwitch("MenuScene");
 			    print("back on android is pressed....");
 			}

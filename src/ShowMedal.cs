@@ -78,6 +78,7 @@ public class ShowMedal : Interaction {
                 }
             }
 
+            GameManager.inventory.AddItem(medal);
             GameManager.GetInvItem(medal).picked = true;
             GameManager.GetInvItem(medal).used = false;
             GetComponent<CircleCollider2D>().enabled = false;

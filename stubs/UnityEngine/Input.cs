@@ -21,12 +21,13 @@ namespace UnityEngine
     public sealed class Input
     {
         static bool mouseNow, mouseBefore;
-        static HashSet<KeyCode> keysNow = new HashSet<KeyCode>();
+        static HashSet<KeyCode> keysNow = new HashSet<KeyCode>(), keysBefore = new HashSet<KeyCode>();
 
         internal static void NewFrame()
         {
             mouseBefore = mouseNow;
             mouseNow = Engine.mouseButton;
+            keysBefore = keysNow;
             keysNow = new HashSet<KeyCode>(Engine.keys);
         }
 
@@ -34,6 +35,7 @@ namespace UnityEngine
         {
             mouseNow = mouseBefore = false;
             keysNow = new HashSet<KeyCode>();
+            keysBefore = new HashSet<KeyCode>();
         }
 
         public static Vector3 mousePosition => Engine.mousePosition;
@@ -43,6 +45,7 @@ namespace UnityEngine
         public static bool GetMouseButtonUp(int button) => button == 0 && !mouseNow && mouseBefore;
 
         public static bool GetKey(KeyCode key) => keysNow.Contains(key);
+        public static bool GetKeyDown(KeyCode key) => keysNow.Contains(key) && !keysBefore.Contains(key);
 
         public static int touchCount => Engine.touches.Count;
         public static Touch[] touches => Engine.touches.ToArray();

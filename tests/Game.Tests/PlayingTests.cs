@@ -179,6 +179,110 @@ public class PlayingTests : GameTest
         NoExceptions();
     }
 
+    /// <summary>The main door at (x, 0): its hotspot takes the main door key alone.</summary>
+    static void MainDoor(float x)
+    {
+        MainDoorItemInt door = GameScenes.Add<MainDoorItemInt>("MainDoor", typeof(Hotspot));
+        door.tag = "Hotspot";
+        door.transform.position = new Vector3(x, 0, 0);
+        (door.GetComponent<Hotspot>().itemInteraction, door.GetComponent<Hotspot>().itemName) = (door, "MaindoorKey");
+    }
+
+    [Fact]
+    public void AHotspotNamingItsItemRefusesAnyOther()
+    {
+        Room("MainScene", () => MainDoor(0));
+        GameManager.inventory.AddItem("Dagger");
+        GameManager.inventory.AddItem("MaindoorKey");
+
+        Release(Hold("Dagger"), Vector3.zero);
+        Engine.Step();
+        Assert.Equal("That won't work here.", Speech);
+        Assert.Equal("MainScene", Scene);
+        Assert.False(GameManager.VarManager.GetBool("MainDoorOpened"));
+        Assert.Equal(new[] { "Dagger", "MaindoorKey" }, GameManager.inventory.items.Select(i => i.name));
+
+        Release(Hold("MaindoorKey"), Vector3.zero);
+        Engine.Step();
+        Assert.Equal("MainHall", Scene);
+        Assert.Equal(new[] { "Dagger" }, GameManager.inventory.items.Select(i => i.name));
+    }
+
+    [Fact]
+    public void WhatTheInventoryGainsIsPickedAndWhatItLosesLeavesTheSelectedSlot()
+    {
+        // The second colorizer: a grey jewel in, the dial half round under the red, blue and
+        // white beakers tints it pink; the pink jewel is taken out.
+        Room("WizardLab", () =>
+        {
+            JewelDefaultInt take = Spot<JewelDefaultInt>(-2);
+            take.s_jewel = GameScenes.Add<SpriteRenderer>("Jewel");
+            take.rotator = GameScenes.Add<Jewel_Colorizer>("Dial").transform;
+            take.rotator.rotation = Quaternion.Euler(0, 0, 180);
+            ItemJewelInt put = take.gameObject.AddComponent<ItemJewelInt>();
+            put.s_jewel = take.rotator.GetComponent<Jewel_Colorizer>().s_jewel = take.s_jewel;
+            take.GetComponent<Hotspot>().itemInteraction = put;
+        });
+        foreach (string knob in new[] { "RedKnobDone", "BlueKnobDone", "WhiteKnobDone" }) GameManager.VarManager.SetBool(knob, true);
+        GameManager.inventory.AddItem("Jewel2");
+        Release(Hold("Jewel2"), new Vector3(-2, 0, 0));
+        Engine.ClickWorld(new Vector3(-2, 0, 0));
+        Assert.True(GameManager.inventory.Contains("PinkJewel"));
+
+        // The final board shows the slot of each coloured jewel the player has had.
+        Hotspot[] board = null;
+        Room("Dungeon", () =>
+        {
+            CheckJewelPosition check = GameScenes.Add<CheckJewelPosition>("Board");
+            board = new[] { "Pink", "Purple", "Brown" }.Select(c => GameScenes.Add<Hotspot>(c + "JewelSlot")).ToArray();
+            foreach (Hotspot h in board) h.TurnOff();
+            (check.HSjewelPink, check.HSjewelPurple, check.HSjewelBrown) = (board[0], board[1], board[2]);
+        });
+        Assert.Equal(new[] { true, false, false }, board.Select(h => h.enabled));
+
+        // The key picked up shows in the selected slot; used on its door, it leaves the slot.
+        Pickable key = null;
+        Room("MainScene", () =>
+        {
+            MainDoor(0);
+            key = GameScenes.Add<Pickable>("MaindoorKey", typeof(BoxCollider2D));
+            (key.itemName, key.transform.position) = ("MaindoorKey", new Vector3(3, 0, 0));
+        });
+        ShowMedal[] sockets = null;
+        Pickable medal = null;
+        Holds("MainHall", () =>
+        {
+            sockets = new[] { -2, 0 }.Select(x =>
+            {
+                ShowMedal socket = GameScenes.Add<ShowMedal>("Socket", typeof(Hotspot), typeof(SpriteRenderer), typeof(AudioSource));
+                socket.gameObject.AddComponent<CircleCollider2D>().enabled = false;
+                (socket.tag, socket.transform.position) = ("Hotspot", new Vector3(x, 0, 0));
+                (socket.hs = socket.GetComponent<Hotspot>()).interaction = socket;
+                (socket.medalName, socket.medalTrue, socket.medalTrueRaw) = ("MedalSun", "MedalSunPlaced", "MedalSunRaw");
+                socket.sprites = new[] { "MedalSun", "MedalDragon", "MedalPaw", "MedalFire" }.Select(n => GameManager.GetInvItem(n).icon).ToArray();
+                return socket;
+            }).ToArray();
+            medal = GameScenes.Add<Pickable>("MedalSun", typeof(BoxCollider2D));
+            (medal.itemName, medal.transform.position) = ("MedalSun", new Vector3(3, 0, 0));
+        });
+        Engine.ClickWorld(key.transform.position);
+        Assert.True(SelectedSlot.enabled);
+        Release(Hold("MaindoorKey"), Vector3.zero);
+        Engine.Step();
+        Assert.Equal("MainHall", Scene);
+        Assert.Null(GameManager.slotItem);
+        Assert.False(SelectedSlot.enabled);
+
+        // A medal placed leaves the slot, so it is not placed twice; taken back, it is held again.
+        Engine.ClickWorld(medal.transform.position);
+        Engine.ClickWorld(sockets[0].transform.position);
+        Assert.False(GameManager.inventory.Contains("MedalSun") || SelectedSlot.enabled);
+        Engine.ClickWorld(sockets[1].transform.position);
+        Assert.Null(sockets[1].GetComponent<SpriteRenderer>().sprite);
+        Engine.ClickWorld(sockets[0].transform.position);
+        Assert.True(GameManager.inventory.Contains("MedalSun") && SelectedSlot.enabled);
+    }
+
     [Fact]
     public void DroppingAnItemOnAMatchingOneCombinesThem()
     {

@@ -23,11 +23,11 @@ public class PuzzleTests1 : GameTest
         return h;
     }
 
-    /// <summary>Adds T to the hotspot as its click (or, with item, its item-use) interaction.</summary>
-    static T On<T>(Hotspot h, bool item = false) where T : Interaction
+    /// <summary>Adds T to the hotspot as its click (or, with item, its item-use) interaction; takes names the one item it takes.</summary>
+    static T On<T>(Hotspot h, bool item = false, string takes = null) where T : Interaction
     {
         T t = h.gameObject.AddComponent<T>();
-        if (item) h.itemInteraction = t; else h.interaction = t;
+        if (item) (h.itemInteraction, h.itemName) = (t, takes); else h.interaction = t;
         return t;
     }
 
@@ -144,7 +144,7 @@ public class PuzzleTests1 : GameTest
             cabin.i = inside;
             cabin.j = Says("Loc.DoorLocked");
             boat = Spot("Boat", -4);
-            On<OarRegion>(boat, true).oarRegion = Sprite("OarOnBoat");
+            On<OarRegion>(boat, true, "CombinedOar").oarRegion = Sprite("OarOnBoat");
         };
         Room("BoatScene", build);
 
@@ -224,7 +224,7 @@ public class PuzzleTests1 : GameTest
             woodPicked.HScampfireCloseup = camp;
             Picks(wood, "WoodPicked", false, "Wood", woodPicked);
             lantern = Spot("Lantern", 10);
-            On<Fires>(lantern, true);
+            On<Fires>(lantern, true, "Wood");
 
             RoomStartMS restore = Obj<RoomStartMS>("RoomStartMS");
             (restore.hat, restore.helm, restore.gloves, restore.chest) = (hat, wear.helm, wear.gloves, wear.chest);
@@ -359,7 +359,7 @@ public class PuzzleTests1 : GameTest
         {
             door = Spot("MainDoor", 0);
             On<intMainDoor>(door).i = Says("Loc.DoorLocked");
-            On<MainDoorItemInt>(door, true);
+            On<MainDoorItemInt>(door, true, "MaindoorKey");
         });
         Holds("MainHall", hall);
         Give("MaindoorKey");
@@ -400,7 +400,7 @@ public class PuzzleTests1 : GameTest
             open.go = new[] { bedroomKey.gameObject };
             chest.i = open;
             sack = Spot("Sack", 5);
-            On<SackDagger>(sack, true);
+            On<SackDagger>(sack, true, "Dagger");
         });
         Slide(sliders[0], -1);
         Slide(sliders[1], 1);
@@ -416,7 +416,7 @@ public class PuzzleTests1 : GameTest
         {
             door = Spot("BedroomDoor", 0);
             On<BedroomDef>(door);
-            On<Bedroom>(door, true);
+            On<Bedroom>(door, true, "BedroomKey");
         });
         Use("BedroomKey", door);
         Engine.Step();
@@ -466,16 +466,16 @@ public class PuzzleTests1 : GameTest
         Room("Store", () =>
         {
             ladder = Spot("HSplaceladder", 0);
-            PlaceLadder place = On<PlaceLadder>(ladder, true);
+            PlaceLadder place = On<PlaceLadder>(ladder, true, "Ladder");
             (place.Ladder, place.Hs) = (Sprite("Ladder"), ladder);
             cloth = Spot("Cloth", 3, 0, "HSattic");
-            On<CielingCloth>(cloth, true);
+            On<CielingCloth>(cloth, true, "Dagger");
             Sprite("TornCloth", false, "TornCloth");
             Sprite("CompleteCloth", true, "CompleteCloth");
             Sprite("CielingLid", false, "CielingLid");
             lid = Spot("Lid", 6, 0, "HSlid");
             lid.gameObject.layer = NoRay;
-            On<Roller>(lid, true);
+            On<Roller>(lid, true, "Roller");
             trapdoor = Spot("Trapdoor", 9);
             On<Trapdoor_int>(trapdoor);
             On<Trapdoor_inv_Int>(trapdoor, true).doorSR = Sprite("Trapdoor", true);
@@ -584,7 +584,7 @@ public class PuzzleTests1 : GameTest
                 Obj<Transform>(m.name + (k + 1), slots[k].transform.position.x, slots[k].transform.position.y);
             }
             gate = Spot("HSspider", 0, -3, "HSspider");
-            Spider place = On<Spider>(gate, true);
+            Spider place = On<Spider>(gate, true, "Spider");
             (place.hotspot, place.spider, place.rotator) = (gate, Sprite("Spider"), rotator.GetComponent<CircleCollider2D>());
             CircleCollider2D[] c = symbols.Select(x => x.GetComponent<CircleCollider2D>()).ToArray();
             (place.s1, place.s2, place.s3, place.s4, place.s5, place.s6) = (c[0], c[1], c[2], c[3], c[4], c[5]);

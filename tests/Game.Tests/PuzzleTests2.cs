@@ -19,13 +19,13 @@ public class PuzzleTests2 : GameTest
         return c;
     }
 
-    /// <summary>A hotspot at pos whose click (or, with item, item use) runs a T on it.</summary>
-    static T Spot<T>(Vector3 pos, bool item = false) where T : Interaction
+    /// <summary>A hotspot at pos whose click (or, with item, item use) runs a T on it; takes names the one item it takes.</summary>
+    static T Spot<T>(Vector3 pos, bool item = false, string takes = null) where T : Interaction
     {
         Hotspot h = Obj<Hotspot>(pos, typeof(SpriteRenderer), typeof(AudioSource));
         h.tag = "Hotspot";
         T t = h.gameObject.AddComponent<T>();
-        if (item) h.itemInteraction = t; else h.interaction = t;
+        if (item) (h.itemInteraction, h.itemName) = (t, takes); else h.interaction = t;
         return t;
     }
 
@@ -113,7 +113,7 @@ public class PuzzleTests2 : GameTest
         Room("OlsonFirstfloor", () =>
         {
             EdgeDoorDef door = Spot<EdgeDoorDef>(P(3, 0));
-            door.GetComponent<Hotspot>().itemInteraction = door.gameObject.AddComponent<EdgeDoor>();
+            (door.GetComponent<Hotspot>().itemInteraction, door.GetComponent<Hotspot>().itemName) = (door.gameObject.AddComponent<EdgeDoor>(), "EdgeDoorKey");
         });
         Engine.ClickWorld(P(3, 0));
         Assert.Equal("The door is locked.", Speech);
@@ -205,11 +205,12 @@ public class PuzzleTests2 : GameTest
         Assert.Equal(0, GameObject.FindGameObjectWithTag("HSbucketFilled").layer);
 
         // The lab, bottles held: the four bottles poured, then the beaker knobs.
-        foreach (string b in new[] { "RedBottle", "BlueBottle", "WhiteBottle", "GreenBottle" }) GameManager.inventory.AddItem(b);
+        foreach (string b in new[] { "RedBottle", "BlueBottle", "WhiteBottle", "GreenBottle", "GreenPowder" }) GameManager.inventory.AddItem(b);
         GameObject dial = null, dial2 = null;
         Room("WizardLab", () =>
         {
-            Spot<VarTrue>(P(-6, 4), true).varName = "GreenBottleUsed";   // no green bottle script: the flag is scene data
+            GreenBottle green = Spot<GreenBottle>(P(-6, 4), true);
+            (green.HSBottle, green.WaterL, green.WaterS) = (green.GetComponent<Hotspot>(), Sprite(), Sprite());
             RedBottle red = Spot<RedBottle>(P(-4, 4), true);
             (red.HSBottle, red.WaterL, red.WaterS) = (red.GetComponent<Hotspot>(), Sprite(), Sprite());
             BlueBottle blue = Spot<BlueBottle>(P(-2, 4), true);
@@ -241,13 +242,15 @@ public class PuzzleTests2 : GameTest
         });
         Engine.ClickWorld(P(-6, 2));
         Assert.Equal("I need to fill the beaker first.", Speech);
-        Use("GreenBottle", P(-6, 4));
-        Engine.Wait(0.1f);
+        Use("GreenPowder", P(-6, 4));
+        Assert.Equal("The powder alone won't do. It needs water.", Speech);
         Use("RedBottle", P(-4, 4));
         Use("BlueBottle", P(-2, 4));
         Use("WhiteBottle", P(0, 4));
+        Assert.False(Flag("AllBottlesUsed") || Flag("GreenBottleUsed"));
+        Use("GreenBottle", P(-6, 4));
         Assert.True(Flag("AllBottlesUsed") && Flag("AllPowderBottlesUsed"));
-        Assert.False(GameManager.inventory.Contains("WhiteBottle"));
+        Assert.False(GameManager.inventory.Contains("GreenBottle"));
         for (int k = 0; k < 3; k++) Engine.ClickWorld(P(2 * k - 6, 2));
         Use("Jewel1", P(-6, -2));   // the white beaker is not set yet
         Assert.Equal("I have to adjust the beakers first.", Speech);
@@ -357,7 +360,7 @@ public class PuzzleTests2 : GameTest
                 (d.images, d.j, d.obj1, d.obj2, d.obj3, d.obj4) = (faces, check.i, lockDials[0].gameObject, lockDials[1].gameObject, lockDials[2].gameObject, lockDials[3].gameObject);
             (check.obj1, check.obj2, check.obj3, check.obj4) = (lockDials[0].gameObject, lockDials[1].gameObject, lockDials[2].gameObject, lockDials[3].gameObject);
 
-            MissingJewel eye = Spot<MissingJewel>(P(-6, 0), true);
+            MissingJewel eye = Spot<MissingJewel>(P(-6, 0), true, "BlueJewel");
             (eye.sr, eye.hs, eye.camChange) = (Sprite(), eye.GetComponent<Hotspot>(), eye.gameObject.AddComponent<Interaction>());
             Transform centre = new GameObject("RingCentre").transform;
             centre.position = P(0, -1);
@@ -371,7 +374,7 @@ public class PuzzleTests2 : GameTest
             }
             (checkPiece.p1, checkPiece.p2, checkPiece.p3) = (parts[0].gameObject, parts[1].gameObject, parts[2].gameObject);
 
-            ScrollInteraction scroll = Spot<ScrollInteraction>(P(6, -3), true);
+            ScrollInteraction scroll = Spot<ScrollInteraction>(P(6, -3), true, "InkBottle");
             scroll.text = new GameObject("Ink").transform;
             for (int n = 0; n < 2; n++) GameScenes.Child(scroll.text.gameObject, "Line", typeof(SpriteRenderer));
             secret = Obj<TextTyper>(P(9, -9), typeof(TextMesh), typeof(AudioSource)).GetComponent<TextMesh>();
@@ -512,6 +515,13 @@ public class PuzzleTests2 : GameTest
         Assert.False(Flag("FinalPuzzleDone") || Flag("GameFinished"));
         Assert.Empty(GameManager.inventory.items);
         Assert.False(GameManager.GetInvItem("PinkJewel").picked);
+
+        // The save written on the way in is gone: Play begins a new game.
+        Engine.Wait(4f);
+        Engine.ClickWorld(GameObject.Find("Play").transform.position);
+        Engine.Step();
+        Assert.Equal("BoatSceneDialogues", Scene);
+        Assert.False(Flag("FinalPuzzleDone") || GameManager.GetInvItem("PinkJewel").picked);
         NoExceptions();
     }
 }

@@ -19,10 +19,11 @@ public class StartTests : GameTest
         Engine.Wait(seconds);
     }
 
+    /// <summary>Holds Escape (the back button) for four frames.</summary>
     static void Escape()
     {
         Engine.keys.Add(KeyCode.Escape);
-        Engine.Step();
+        Engine.Step(4);
         Engine.keys.Clear();
         Engine.Step();
     }
