@@ -24,16 +24,12 @@ public class Inventory : MonoBehaviour
 
     public void RemoveItem(string name)
     {
-        items.RemoveAll(item => item.name == name);
-        if (GameManager.slotItem != null && GameManager.slotItem.name == name) EmptySlot();
-        UpdateStrip();
+        Remove(item => item.name == name);
     }
 
     public void RemoveItem(int id)
     {
-        items.RemoveAll(item => item.ID == id);
-        if (GameManager.slotItem != null && GameManager.slotItem.ID == id) EmptySlot();
-        UpdateStrip();
+        Remove(item => item.ID == id);
     }
 
     public bool Contains(string name)
@@ -49,10 +45,15 @@ public class Inventory : MonoBehaviour
         UpdateStrip();
     }
 
-    static void EmptySlot()
+    void Remove(System.Predicate<Item> match)
     {
-        GameManager.slotItem = null;
-        SelectedSlotScript.EmptySlot();
+        items.RemoveAll(match);
+        if (GameManager.slotItem != null && match(GameManager.slotItem))
+        {
+            GameManager.slotItem = null;
+            SelectedSlotScript.EmptySlot();
+        }
+        UpdateStrip();
     }
 
     /// <summary>
