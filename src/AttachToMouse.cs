@@ -26,6 +26,6 @@ public class AttachToMouse : MonoBehaviour {
 	}
 
 	public void DrawSprite(){
-		Instantiate (_gameObject);
+		_gameObject = Instantiate (_gameObject);
 	}
 }

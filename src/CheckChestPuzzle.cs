@@ -12,14 +12,10 @@ public class CheckChestPuzzle : MonoBehaviour {
 		if (done)
 			return;
 		print(MathC.SnapRound(tr2.transform.rotation.eulerAngles.z,5));
-		// Angles snap to 5°, so 358° rounds to 360; 0 and 360 both count, but all three must match
-		// the same one.
-		if ((MathC.SnapRound(tr1.transform.rotation.eulerAngles.z,5) == 0 &&
-			MathC.SnapRound(tr2.transform.rotation.eulerAngles.z,5) == 0 &&
-			MathC.SnapRound(tr3.transform.rotation.eulerAngles.z,5) == 0) ||
-			(MathC.SnapRound(tr1.transform.rotation.eulerAngles.z,5) == 360 &&
-			MathC.SnapRound(tr2.transform.rotation.eulerAngles.z,5) == 360 &&
-			MathC.SnapRound(tr3.transform.rotation.eulerAngles.z,5) == 360))
+		// Angles snap to 5°, so 358° rounds to 360; 0 and 360 both count, in any mix.
+		if (MathC.SnapRound(tr1.transform.rotation.eulerAngles.z,5) % 360 == 0 &&
+			MathC.SnapRound(tr2.transform.rotation.eulerAngles.z,5) % 360 == 0 &&
+			MathC.SnapRound(tr3.transform.rotation.eulerAngles.z,5) % 360 == 0)
 
 		{
 			done = true;

@@ -116,11 +116,11 @@ public class CheckJewelPosition : MonoBehaviour
             slider.transform.GetComponent<SimpleDrag>().enabled = false ;
         }
 
-        // Between the limits and off midPos, every jewel under any parent is locked, so jewels
-        // only move while the slider rests at a stop.
+        // Between the limits and more than 0.1 off midPos, every jewel under any parent is locked,
+        // so jewels only move while the slider rests at a stop.
         if (slider.GetComponent<Rigidbody2D>().GetComponent<SliderJoint2D>().limitState != JointLimitState2D.LowerLimit
             && slider.GetComponent<Rigidbody2D>().GetComponent<SliderJoint2D>().limitState != JointLimitState2D.UpperLimit
-            && slider.GetComponent<Rigidbody2D>().GetComponent<SliderJoint2D>().jointTranslation != midPos)
+            && Mathf.Abs(slider.GetComponent<Rigidbody2D>().GetComponent<SliderJoint2D>().jointTranslation - midPos) > .1f)
         {
             // Nested loop is Childs × Parents; a child under more than one listed parent is
             // handled once per match.
@@ -175,7 +175,7 @@ public class CheckJewelPosition : MonoBehaviour
                 }
             }
         }
-        else if(slider.GetComponent<Rigidbody2D>().GetComponent<SliderJoint2D>().jointTranslation == midPos)
+        else if(Mathf.Abs(slider.GetComponent<Rigidbody2D>().GetComponent<SliderJoint2D>().jointTranslation - midPos) <= .1f)
         {
             print(slider.GetComponent<Rigidbody2D>().GetComponent<SliderJoint2D>().jointTranslation);
             foreach (GameObject g in Childs)

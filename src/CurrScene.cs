@@ -5,11 +5,11 @@ using UnityEngine.SceneManagement;
 /// Only one instance survives scene loads; a later copy destroys itself.
 /// </summary>
 public class CurrScene : MonoBehaviour {
-    public CurrScene CS;
+    public static CurrScene CS;
     public string currentScene;
 	// Use this for initialization
 	void Awake () {
-        // CS is a per-instance field, so a new copy always sees it null and keeps itself.
+        // CS is shared by every copy, so a copy loaded later sees the kept one and goes.
         if (!CS)
         {
             CS = this;

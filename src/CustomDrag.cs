@@ -99,8 +99,8 @@ public class CustomDrag : SimpleDrag {
 		// The main slider and the blocker are never slots.
 		if(collider.Equals(mainSlider) || collider.Equals(blocker))return;
 
-		// A taken slot pushes this piece back to the top instead of attaching it.
-		if(collider.GetComponent<ColliderScript>().isBusy)
+		// A slot taken by another piece pushes this piece back to the top instead of attaching it.
+		if(collider.GetComponent<ColliderScript>().isBusy && collider != connectedCollider)
 		{
 			
 			keepBusy = true;

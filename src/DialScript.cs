@@ -50,6 +50,7 @@ public class DialScript : MonoBehaviour
             CheckPuzzle();
         }else
         {
+            pin = null;
             GameObject[] go = GameObject.FindGameObjectsWithTag("Pin");
             foreach(GameObject g in go)
             {

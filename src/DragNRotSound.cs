@@ -25,7 +25,7 @@ public class DragNRotSound : MonoBehaviour {
 
 	}
 	
-	void start () {
+	void Start () {
 		GetComponent<AudioSource>().clip = aClip;
 		GetComponent<AudioSource>().Stop();
 	}
@@ -41,7 +41,7 @@ public class DragNRotSound : MonoBehaviour {
 
 		// Checks if the rotation changed enough
 		// and the sound isn't already playing
-		if (nowRotation > value1 || nowRotation < value2 && !GetComponent<AudioSource>().isPlaying) 
+		if ((nowRotation > value1 || nowRotation < value2) && !GetComponent<AudioSource>().isPlaying) 
 		{
 			// Play Sound
 			Invoke("AssignRotation", 0.01f); // So it recognizes the movement got stopped, but just a bit later

@@ -25,9 +25,11 @@ public class DragSoundX : MonoBehaviour {
 
 	}
 	
-	void start () {
+	void Start () {
 		GetComponent<AudioSource>().clip = aClip;
 		GetComponent<AudioSource>().Stop();
+		Pitch = GetComponent<AudioSource>().pitch;
+		Vol = GetComponent<AudioSource>().volume;
 	}
 	
 	void Update() 
@@ -38,11 +40,14 @@ public class DragSoundX : MonoBehaviour {
 
 		// Checks if the x positions are different
 		// and the sound isn't already playing
-		if (nowPos > val1 || nowPos < val2 && !GetComponent<AudioSource>().isPlaying) 
+		if ((nowPos > val1 || nowPos < val2) && !GetComponent<AudioSource>().isPlaying) 
 		{
 			// Play Sound
 			Invoke("AssignPosition", 0.01f); // So it recognizes the movement got stopped, but just a bit later
-			GetComponent<AudioSource>().PlayOneShot(GetComponent<AudioSource>().clip, 1f);
+			if (PlayerPrefs.GetString("SFX") != "Off")
+			{
+				GetComponent<AudioSource>().PlayOneShot(GetComponent<AudioSource>().clip, 1f);
+			}
 			// Pitch and volume grow by the step each triggering frame, adding up until the else
 			// branch resets them.
 			GetComponent<AudioSource>().pitch += nowPos;
@@ -52,7 +57,7 @@ public class DragSoundX : MonoBehaviour {
 		{
 			// Stops sound
 			GetComponent<AudioSource>().Stop();
-			// Values set here are where pitch and volume restart from.
+			// Back to the pitch and volume the source had at start.
 			GetComponent<AudioSource>().pitch = Pitch;
 			GetComponent<AudioSource>().volume = Vol;
 		}

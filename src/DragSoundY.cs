@@ -31,6 +31,8 @@ public class DragSoundY : MonoBehaviour {
 	{
 		currentPos = transform.position.y;
 
+		nowPos = currentPos - oldPos ;
+
 		// Checks if the y positions are different
 		// and the sound isn't already playing
 		if (oldPos != currentPos && !GetComponent<AudioSource>().isPlaying) 

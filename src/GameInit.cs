@@ -26,8 +26,8 @@ public class GameInit : MonoBehaviour {
 		//init soundManager
 		GameObject sound = Instantiate(soundManager) as GameObject;
 		sound.name = "SoundManager";
-		// Hands the new SoundManager to the GameManager component on the prefab reference.
-		gameManager.GetComponent<GameManager> ().soundManager = sound.GetComponent<SoundManager> ();
+		// The live GameManager gets the kept SoundManager (a later copy destroys itself).
+		GameManager.i.soundManager = SoundManager.Instance;
         
         GameObject bgm = Instantiate(bgmManager) as GameObject;
         bgm.name = "BGM Manager";

@@ -52,14 +52,14 @@ public class IntJewel : Interaction
 
     /// <summary>
     /// Polled every frame. Once all three colored jewels are picked, the hotspot moves to the
-    /// Ignore Raycast layer and the hint state is reset. This repeats on every frame while the
-    /// condition holds.
+    /// Ignore Raycast layer on every frame, and the hint state is reset once.
     /// </summary>
     private void Update()
     {
         if (GameManager.GetInvItem("BrownJewel").picked && GameManager.GetInvItem("PurpleJewel").picked
             && GameManager.GetInvItem("PinkJewel").picked) {
             hSpot.layer = LayerMask.NameToLayer("Ignore Raycast");
+            if (GameManager.VarManager.GetBool("AllColoredJewelsPicked")) return;
             GameManager.VarManager.SetBool("AllColoredJewelsPicked", true);
             HintSystem.hint = true;
             GameManager.VarManager.SetInt("HintItr", 0);

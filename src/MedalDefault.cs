@@ -40,6 +40,8 @@ public class MedalDefault : Interaction {
 	//reverting the animation to its original state i.e back
 	void GetMedal()
 	{
+		// A second tap before the first pick-up ran finds the slot already emptied.
+		if (MP.GetComponent<SpriteRenderer>().sprite == null) return;
 		//storing items information
 		GameManager.inventory.AddItem(MP.GetComponent<SpriteRenderer>().sprite.name);
 		GameManager.GetInvItem(MP.GetComponent<SpriteRenderer>().sprite.name).picked = true;

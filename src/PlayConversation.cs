@@ -49,10 +49,14 @@ public class PlayConversation : MonoBehaviour
 
 	void Update () 
 	{
-		// Any left click sends Interact to afterInteraction at once, skipping the rest. This
+		// A left click skips the rest: the lines stop and afterInteraction gets Interact, once. This
 		// throws if afterInteraction is unassigned.
 		if (Input.GetMouseButtonDown (0)) 
 		{
+			enabled = false;
+			StopAllCoroutines ();
+			CancelInvoke ();
+			GameManager.TurnOffMenu ("Conversation", 0.25f);
 			afterInteraction.SendMessage ("Interact");
 		}
 	}
@@ -124,6 +128,7 @@ public class PlayConversation : MonoBehaviour
 		// index 0 has already been shown.
 		if (index >= cm.dialogues.Count-1) 
 		{
+			enabled = false;
 			if (afterInteraction != null)
 				afterInteraction.Interact ();
 			return;

@@ -73,7 +73,7 @@ public class PlayMusic : MonoBehaviour {
 
     /// <summary>
     /// Does nothing when BGM is Off. Otherwise the current track stops, and the new clip loops
-    /// while volume fades to 1.
+    /// while volume fades to 1 over duration.
     /// </summary>
     public void PlayBGM(AudioClip clip, float duration = 0.5f)
     {
@@ -90,14 +90,14 @@ public class PlayMusic : MonoBehaviour {
 			
 			audioComp.clip = clip;
 			audioComp.Play();
-			audioComp.DOFade(1, 0.5f);
+			audioComp.DOFade(1, duration);
 		    	audioComp.loop = true;
         
 	}
 
     public void StopBGM(float duration = 0.5f)
     {
-        audioComp.DOFade(0, 0.5f);
+        audioComp.DOFade(0, duration);
     }
 
 	public bool IsPlaying()

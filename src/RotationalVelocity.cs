@@ -32,7 +32,7 @@ public class RotationalVelocity : MonoBehaviour {
 
 	// Update is called once per frame
 	void Update () {
-		if(PlayerPrefs.GetString("SFX")=="Off"){return;}
+		if(PlayerPrefs.GetString("SFX")=="Off"){sound.volume = 0; return;}
 		if (!startSound) {
 			return;
 		}

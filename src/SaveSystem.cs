@@ -48,8 +48,9 @@ public class SaveSystem
             FileStream stream = File.Open(Application.persistentDataPath + "/save.sav", FileMode.Open);
 
             //In this part you have to idnetify what is relvant to store. field stages for relevant emai fied
-            GameData data = (GameData)formater.Deserialize(stream);
-            stream.Close();
+            GameData data;
+            try { data = (GameData)formater.Deserialize(stream); }
+            finally { stream.Close(); }
 
             GameManager.VarManager.state = data.state;
             GameManager.inventory.items = data.inv;

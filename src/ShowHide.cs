@@ -68,7 +68,9 @@ public class ShowHide : MonoBehaviour, IPointerDownHandler, IPointerEnterHandler
         {
             return;
         }
+        animating = true;
         transform.parent.DOMoveY(49, 0.25f).OnComplete(FlipArrow);
+        show = true;
     }
 
     public void OnPointerEnter(PointerEventData eventData)

@@ -21,7 +21,7 @@ public class SlidingObject : MonoBehaviour
     }
 
     // Update is called once per frame
-    void FixedUpdate()
+    void Update()
     {
         print(point);
         // Reattaching needs a translation below 0.01, while a press frees it below 0.1.

@@ -31,6 +31,7 @@ public class SnapSlider : MonoBehaviour
 	void Update ()
 	{
 		// check if any of the jewels are at their place and turn on the frame if yes
+		_slider.GetComponent<BoxCollider2D> ().enabled = true;
 		CheckJewelPlacment (jewelSlider1);
 		CheckJewelPlacment (jewelSlider2);
 		CheckJewelPlacment (jewelSlider3);
@@ -58,11 +59,10 @@ public class SnapSlider : MonoBehaviour
 
 	void CheckJewelPlacment (SliderJoint2D slider)
 	{
-		// A jewel counts as placed only when y is strictly between 0.6 and 1.3.
+		// A jewel counts as placed only when y is strictly between 0.6 and 1.3; Update enables the
+		// collider before the checks, so one placed jewel is enough to disable it.
 		if (slider.transform.position.y < 1.3f && slider.transform.position.y > 0.6f) {
 			_slider.GetComponent<BoxCollider2D> ().enabled = false;
-		} else {
-			_slider.GetComponent<BoxCollider2D> ().enabled = true;
 		}
 	}
 

@@ -71,7 +71,7 @@ public class SoundManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Raises the volume to 1 over a fixed half second.
+    /// Plays the clip and raises the volume to 1 over duration.
     /// </summary>
     public void PlaySoundFade(AudioClip clip , float duration = .5f, bool loop= false)
     {
@@ -79,8 +79,9 @@ public class SoundManager : MonoBehaviour
 
         var aSource = GetComponent<AudioSource>();
         aSource.clip = clip;
+        aSource.Play();
 
-        aSource.DOFade( 1, 0.5f);
+        aSource.DOFade( 1, duration);
     }
     
 }

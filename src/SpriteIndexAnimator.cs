@@ -51,14 +51,14 @@ public class SpriteIndexAnimator : MonoBehaviour
 
         if (!GameManager.VarManager.GetBool("StatuePuzzleDone"))
         {
-            if (PlayerPrefs.GetString("SFX") != "Off")
-                SoundManager.Instance.PlaySound(aClip, false);
-
             if (Input.touchCount > 0)
             {
                 if (EventSystem.current.IsPointerOverGameObject(Input.GetTouch(0).fingerId))
                     return;
             }
+
+            if (PlayerPrefs.GetString("SFX") != "Off")
+                SoundManager.Instance.PlaySound(aClip, false);
 
             current = CycleTexture(heads);
             GetComponent<SpriteRenderer>().sprite = current;

@@ -21,7 +21,7 @@ public class TouchModule : MonoBehaviour
                     SendMessage("OnTouchUp", hit.point, SendMessageOptions.DontRequireReceiver);
                 }
                 hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(touch.position), -Vector2.zero, Mathf.Infinity, mask);
-                if (hit.collider == null) return;
+                if (hit.collider == null) continue;
                 GameObject recipient = hit.collider.gameObject;
                 touchList.Add(recipient);
                 if (touch.phase == TouchPhase.Began)

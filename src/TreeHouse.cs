@@ -7,10 +7,11 @@ public class TreeHouse : Interaction {
     /// </summary>
     public override void Interact()
     {
-		if (GameManager.VarManager.GetBool (string.Empty)) {
+		if (GameManager.VarManager.GetBool ("WizardHouseSceneDialoguesDone")) {
 			GameManager.SceneSwitch ("WizardhouseExterior");
 		} else {
 			GameManager.SceneSwitch ("WizardHouseSceneDialogues");
+			GameManager.VarManager.SetBool ("WizardHouseSceneDialoguesDone", true);
 		}
 		
 	}

@@ -91,6 +91,14 @@ public class PlayingTests : GameTest
         Engine.Wait(1.1f);
         Assert.Equal("HallWay", Scene);
 
+        // The tree house leads to its dialogue scene the first time, then to the wizard's house.
+        Room("JungleWay", () => Spot<TreeHouse>(0));
+        Engine.ClickWorld(Vector3.zero);
+        Assert.Equal("WizardHouseSceneDialogues", Scene);
+        Room("JungleWay", () => Spot<TreeHouse>(0));
+        Engine.ClickWorld(Vector3.zero);
+        Assert.Equal("WizardhouseExterior", Scene);
+
         // A closeup: the room's start points the main camera at the chest's GameCamera.
         GameManager.VarManager.SetBool("ChestPuzzleAttic", true);
         GameObject seen = null;
@@ -374,6 +382,22 @@ public class PlayingTests : GameTest
         Assert.True(talk == null);
         Engine.Wait(5);
         Assert.Equal(2, loads);
+
+        // Skipped with an after-interaction that stays in the room: the lines stop, and it runs once.
+        Room("Jungle", () =>
+        {
+            build();
+            talk.afterInteraction = StartTests.Sounding<PlaySound>("Ding", new Vector3(9, 9, 0));
+        });
+        Engine.Step(3);
+        Engine.Click(Vector3.zero);
+        text = GameManager.GetMenu("Conversation").GetComponentInChildren<ConversationText>().GetComponent<Text>();
+        string shown = text.text;
+        Engine.Wait(5);
+        Engine.Click(Vector3.zero);
+        Assert.Single(Engine.soundsPlayed, "Ding");
+        Assert.Equal(shown, text.text);
+        Assert.False(Shown("Conversation"));
         NoExceptions();
     }
 }

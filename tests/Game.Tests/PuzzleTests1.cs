@@ -87,19 +87,20 @@ public class PuzzleTests1 : GameTest
     }
 
     /// <summary>One finger on the screen at world, in phase, for a frame.</summary>
-    static void Finger(TouchPhase phase, Vector3 world)
+    static void Finger(TouchPhase phase, Vector3 world, Vector3? resting = null)
     {
+        if (resting != null) Engine.touches.Add(new Touch { position = OnScreen(resting.Value), phase = TouchPhase.Stationary });
         Engine.touches.Add(new Touch { position = OnScreen(world), phase = phase });
         Engine.Step();
         Engine.touches.Clear();
     }
 
     /// <summary>Drags c sideways with a finger kept just ahead of it.</summary>
-    static void Slide(Component c, float dir)
+    static void Slide(Component c, float dir, Vector3? resting = null)
     {
-        Finger(TouchPhase.Began, c.transform.position);
-        for (int f = 0; f < 10; f++) Finger(TouchPhase.Moved, c.transform.position + new Vector3(dir * 0.3f, 0, 0));
-        Finger(TouchPhase.Ended, c.transform.position);
+        Finger(TouchPhase.Began, c.transform.position, resting);
+        for (int f = 0; f < 10; f++) Finger(TouchPhase.Moved, c.transform.position + new Vector3(dir * 0.3f, 0, 0), resting);
+        Finger(TouchPhase.Ended, c.transform.position, resting);
     }
 
     /// <summary>Items found earlier in the game.</summary>
@@ -403,7 +404,7 @@ public class PuzzleTests1 : GameTest
             On<SackDagger>(sack, true, "Dagger");
         });
         Slide(sliders[0], -1);
-        Slide(sliders[1], 1);
+        Slide(sliders[1], 1, new Vector3(-8, -4, 0));   // another finger rests on empty space
         Engine.Wait(1.1f);
         Assert.True(Flag("KitchenChestOpened"));
         Tap(bedroomKey);
@@ -500,6 +501,9 @@ public class PuzzleTests1 : GameTest
             CheckChestPuzzle chest = Obj<CheckChestPuzzle>("Chest");
             dials = Enumerable.Range(0, 3).Select(k => Obj<Rigidbody2D>("Dial" + k, k * 3, 3, typeof(CircleCollider2D), typeof(RotateWithMouse), typeof(PuzzlePieces))).ToArray();
             foreach (Rigidbody2D d in dials) d.GetComponent<PuzzlePieces>().puzzleCheck = chest;
+            dials[0].GetComponent<RotateWithMouse>().angleSnape = 1;
+            DragNRotSound turning = dials[1].gameObject.AddComponent<DragNRotSound>();
+            (turning.aClip, turning.value1, turning.value2) = (new AudioClip("DialTurn"), 0.001f, -0.001f);
             (chest.tr1, chest.tr2, chest.tr3) = (dials[0].transform, dials[1].transform, dials[2].transform);
             boxClosed = Spot("BoxClosed", 0, 0, "HSdayaClosed");
             boxClosed.gameObject.layer = NoRay;
@@ -517,8 +521,12 @@ public class PuzzleTests1 : GameTest
             (opens.spiderReady, opens.spiderRaw, opens.HSdayaopened) = (spider.gameObject, Sprite("SpiderRaw", false, "SpiderRaw"), boxOpen);
             On<DayaOpen>(boxOpen, true).spiderRaw = opens.spiderRaw;
         });
-        // Each dial grabbed along its pointer and dragged round until it points right (0 degrees).
-        foreach (Transform d in dials.Select(x => x.transform)) Drag(d.position + d.right * 0.4f, d.position + Vector3.right * 0.4f, 60);
+        // Each dial grabbed along its pointer and dragged round until it points right (0 degrees); the
+        // first, with a finer snap, stops at 358 degrees, which counts as upright too.
+        foreach (Transform d in dials.Select(x => x.transform))
+            Drag(d.position + d.right * 0.4f, d.position + Quaternion.Euler(0, 0, d == dials[0].transform ? -2 : 0) * Vector3.right * 0.4f, 60);
+        Assert.Equal(358, dials[0].transform.eulerAngles.z, 3);
+        Assert.Contains("DialTurn", Engine.soundsPlayed);
         Assert.True(Flag("ChestPuzzleAttic"));
         Engine.Wait(1.1f);
         Tap(boxClosed);

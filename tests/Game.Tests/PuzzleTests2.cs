@@ -413,6 +413,35 @@ public class PuzzleTests2 : GameTest
     }
 
     [Fact]
+    public void JewelBoardSliderAtItsMiddleStopFreesTheMiddleJewels()
+    {
+        CheckJewelPosition board = null;
+        SimpleDrag[] jewels = null;
+        Room("Dungeon", () =>
+        {
+            board = Obj<CheckJewelPosition>(P(9, -9), typeof(AudioSource));
+            board.tag = "CheckJewelPos";
+            (board.jewel1, board.jewel2, board.jewel3) = (Obj<CircleCollider2D>(P(9, 9)), Obj<CircleCollider2D>(P(9, 9)), Obj<CircleCollider2D>(P(9, 9)));
+            board.slider = Obj<SimpleDrag>(P(-1.001118f, 0), typeof(Rigidbody2D), typeof(BoxCollider2D), typeof(SliderJoint2D)).gameObject;
+            SliderJoint2D joint = board.slider.GetComponent<SliderJoint2D>();
+            (joint.connectedAnchor, joint.useLimits) = (new Vector2(0.5f, 0), true);
+            joint.limits = new JointTranslationLimits2D { min = -1.501118f, max = 0.605f };
+            board.Parents = new[] { "p1", "p2", "p3", "p4", "p5" }.Select(n => new GameObject(n)).ToArray();
+            board.Childs = new[] { 0, 1, 4 }.Select(k => GameScenes.Child(board.Parents[k], "Jewel", typeof(CheckJewelPos), typeof(SimpleDrag))).ToArray();
+            jewels = board.Childs.Select(c => c.GetComponent<SimpleDrag>()).ToArray();
+        });
+        foreach (string jewel in new[] { "Pink", "Purple", "Brown" }) GameManager.VarManager.SetBool(jewel + "JewelPlacedOnPuzzle", true);
+        foreach (GameObject c in board.Childs) c.SendMessage("OnTriggerStay2D");
+        Engine.Step();
+        Assert.Equal(new[] { false, false, true }, jewels.Select(j => j.enabled));   // lower stop: p1 and p2 locked
+
+        // Dragged to the middle, the slider snaps to a translation of -0.5, near the stop at -0.45.
+        Drag(board.slider.transform.position, P(0, 0));
+        Engine.Step();
+        Assert.Equal(new[] { false, true, false }, jewels.Select(j => j.enabled));   // middle stop: p1 and p5 locked
+    }
+
+    [Fact]
     public void FinalBoardSlidersAndEnding()
     {
         Room("WizardLab");
@@ -493,7 +522,8 @@ public class PuzzleTests2 : GameTest
             Engine.Step();
             Engine.mousePosition = Camera.main.WorldToScreenPoint(slots[k].transform.position);
             Engine.Step(40);
-            piece.SendMessage("OnTriggerStay2D", slots[k].GetComponent<BoxCollider2D>());
+            for (int step = 0; step < 2; step++)   // two physics steps over the free slot
+                piece.SendMessage("OnTriggerStay2D", slots[k].GetComponent<BoxCollider2D>());
             Engine.mouseButton = false;
             Engine.Step();
             Assert.True(slots[k].isBusy);

@@ -53,6 +53,7 @@ public class StartTests : GameTest
 
         Assert.Single(GameObject.FindGameObjectsWithTag("GameManager"));
         Assert.Single(Object.FindObjectsOfType<SoundManager>());
+        Assert.Same(SoundManager.Instance, GameManager.i.soundManager);
         Assert.Single(Object.FindObjectsOfType<PlayMusic>());
         var gui = Object.FindObjectOfType<GameInit>().uiManager.gUI;
         Assert.Equal(gui.Select(m => m.name + m.enableOnStart), GameManager.menuObject.Select(m => m.name + Shown(m.name)));
@@ -93,8 +94,10 @@ public class StartTests : GameTest
     {
         Holds("Kitchen", () => GameScenes.Add<CurrScene>("CurrScene"));
         Go("Kitchen", 1.1f);
+        Go("Kitchen", 1.1f);
         Assert.True(SaveSystem.IsSaveExist());
         Assert.Equal("Kitchen", PlayerPrefs.GetString("sceneName"));
+        Assert.Single(Object.FindObjectsOfType<CurrScene>());
         GameManager.VarManager.SetBool("MainDoorOpened", true);
 
         Escape();
@@ -198,7 +201,7 @@ public class StartTests : GameTest
     }
 
     /// <summary>A hotspot whose interaction plays its AudioSource's clip.</summary>
-    static T Sounding<T>(string clip, Vector3 at) where T : Interaction
+    internal static T Sounding<T>(string clip, Vector3 at) where T : Interaction
     {
         Hotspot hotspot = GameScenes.Add<Hotspot>(clip, typeof(AudioSource));
         hotspot.transform.position = at;
