@@ -8,7 +8,7 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Jobs 12-16: hotspots, picking up, using and combining items, and dialogues, driven through
+/// Hotspots, picking up, using and combining items, and dialogues, driven through
 /// the rooms' objects as the scenes would hold them.
 /// </summary>
 public class PlayingTests : GameTest

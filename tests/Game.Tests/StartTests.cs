@@ -9,7 +9,7 @@ using Xunit;
 
 #pragma warning disable SYSLIB0011 // the save file is read as SaveSystem writes it
 
-/// <summary>Jobs 1-5: start, continue, save and leave, reset, music and sound switches.</summary>
+/// <summary>Start, continue, save and leave, reset, music and sound switches.</summary>
 public class StartTests : GameTest
 {
     static void Go(string scene, float seconds = 0)

@@ -12,8 +12,8 @@ using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Jobs 6-11: hint, hidden coins, share, show hotspots, ads, localized texts.</summary>
-public class MenuJobsTests : GameTest
+/// <summary>Hint, hidden coins, share, show hotspots, ads, localized texts.</summary>
+public class MenuTests : GameTest
 {
     static readonly PointerEventData pointer = new PointerEventData(EventSystem.current);
 

@@ -7,10 +7,10 @@ using UnityEngine.UI;
 using Xunit;
 
 /// <summary>
-/// Story puzzles of jobs 17-21, each played through its own scripts in rooms built as the scenes
-/// would hold them.
+/// Story puzzles from the boat to the spider gate, each played through its own scripts in rooms
+/// built as the scenes would hold them.
 /// </summary>
-public class PuzzleTests1 : GameTest
+public class BoatToSpiderGatePuzzleTests : GameTest
 {
     // ---- scene building (what the scene and the Inspector hold) ----
 
@@ -118,7 +118,7 @@ public class PuzzleTests1 : GameTest
     static GameState State => GameManager.VarManager.state;
     static string Loc(string key) => LanguageManager.Instance.GetTextValue(key);
 
-    // ---- job 17 ----
+    // ---- boat ----
 
     [Fact]
     public void BoatCabinCodeOpensTheCabinAndTheOarRowsToTheMuteGate()
@@ -179,7 +179,7 @@ public class PuzzleTests1 : GameTest
         NoExceptions();
     }
 
-    // ---- job 18 ----
+    // ---- mute gate ----
 
     [Fact]
     public void MuteGateScarecrowScaresTheCrowAndTheEggFillsThePotOnTheCampfire()
@@ -287,7 +287,7 @@ public class PuzzleTests1 : GameTest
         NoExceptions();
     }
 
-    // ---- job 19 ----
+    // ---- house ground floor ----
 
     [Fact]
     public void HouseGroundFloorFromTheMainDoorToTheUpperRoomKey()
@@ -458,7 +458,7 @@ public class PuzzleTests1 : GameTest
         NoExceptions();
     }
 
-    // ---- job 20 ----
+    // ---- upstairs and attic ----
 
     [Fact]
     public void UpstairsLadderClothAndRollerOpenTheAtticWhereChestBoxAndDrawerGiveUpTheirSecrets()
@@ -563,7 +563,7 @@ public class PuzzleTests1 : GameTest
         NoExceptions();
     }
 
-    // ---- job 21 ----
+    // ---- spider gate ----
 
     [Fact]
     public void SpiderGateSixSymbolsTurnedIntoPlaceOpenTheWayToTheJungle()

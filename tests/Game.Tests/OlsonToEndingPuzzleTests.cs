@@ -5,9 +5,10 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 /// <summary>
-/// Story puzzles of jobs 22-25, each played through its own scripts by the player's moves.
+/// Story puzzles from Olson's house to the ending, each played through its own scripts by the
+/// player's moves.
 /// </summary>
-public class PuzzleTests2 : GameTest
+public class OlsonToEndingPuzzleTests : GameTest
 {
     static Vector3 P(float x, float y) => new Vector3(x, y, 0);
 
