@@ -8,7 +8,7 @@ public class DayaOpenDef : Interaction {
 	public override void Interact()
 	{
 		// Once the pot is used, this defers to i and sets the hint step to 4.
-		if(GameManager.VarManager.GetBool(("FilledPotUsed")))
+		if(GameManager.VarManager.GetBool("FilledPotUsed"))
 		{
 			i.Interact();
 			GameManager.VarManager.SetInt("HintItr",4);

@@ -18,18 +18,18 @@ public class GameInit : MonoBehaviour {
 	
 		//Init manager
 		if (GameObject.FindGameObjectWithTag ("GameManager") == null) {
-			GameObject inst = Instantiate(gameManager) as GameObject;
+			GameObject inst = Instantiate(gameManager);
 			// Naming it after its tag avoids the "(Clone)" suffix Instantiate adds.
 			inst.name = inst.tag;
 		}
 
 		//init soundManager
-		GameObject sound = Instantiate(soundManager) as GameObject;
+		GameObject sound = Instantiate(soundManager);
 		sound.name = "SoundManager";
 		// The live GameManager gets the kept SoundManager (a later copy destroys itself).
 		GameManager.i.soundManager = SoundManager.Instance;
         
-        GameObject bgm = Instantiate(bgmManager) as GameObject;
+        GameObject bgm = Instantiate(bgmManager);
         bgm.name = "BGM Manager";
 		
 		//Init UI
@@ -55,7 +55,7 @@ public class GameInit : MonoBehaviour {
 	private void InitMenu(){
 		Instantiate(uiManager.cursor);
 		for(int i =0; i < uiManager.gUI.Count; i++){
-			GameObject obj =(GameObject)Instantiate(uiManager.gUI[i].canvas.gameObject);
+			GameObject obj =Instantiate(uiManager.gUI[i].canvas.gameObject);
 			obj.name = uiManager.gUI[i].name;
 			_menu.Add(obj);
 			// GetMenu reads this shared list, so it must be set before the Speech lookup below.
@@ -79,7 +79,7 @@ public class GameInit : MonoBehaviour {
         if (Input.GetKeyDown(KeyCode.Escape))
         {
             // Scenes with build index above 1 return to scene 0; index 0 and 1 quit.
-            if (UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex > 1)
+            if (SceneManager.GetActiveScene().buildIndex > 1)
             {
                 // The scene switches only if saving succeeded; otherwise the player stays in the
                 // scene.

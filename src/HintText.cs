@@ -18,7 +18,7 @@ public class HintText : MonoBehaviour {
 
     public void SetText(string text)
     {
-        GetComponent<UnityEngine.UI.Text>().text = text;
+        GetComponent<Text>().text = text;
     }
 
     /// <summary>
@@ -27,13 +27,12 @@ public class HintText : MonoBehaviour {
     /// </summary>
     public void AddText(string text)
     {
-        string newText = GetComponent<UnityEngine.UI.Text>().text;
-        GetComponent<UnityEngine.UI.Text>().text = newText + text;
+        GetComponent<Text>().text += text;
 
     }
 
     internal string GetText()
     {
-        return GetComponent<UnityEngine.UI.Text>().text;
+        return GetComponent<Text>().text;
     }
 }

@@ -33,7 +33,7 @@ public class Hotspotdetector : MonoBehaviour,IPointerClickHandler
 		foreach (GameObject item in hotspotSet)
 		{
 			// Markers are never destroyed here; indSprite must remove itself.
-			GameObject iS = (GameObject)Instantiate(indSprite);
+			GameObject iS = Instantiate(indSprite);
 			iS.transform.position = item.transform.position;
 		}
 		// animating is cleared 2.5 seconds after the click.

@@ -27,7 +27,7 @@ public class MouseUp : MonoBehaviour {
         // onto scene objects named symbol-11 to symbol-66, which must exist.
         if (GameManager.VarManager.GetBool("SpiderPuzzleDone"))
         {
-            GetComponent<Transform>().GetComponent<CircleCollider2D>().enabled = false;
+            GetComponent<CircleCollider2D>().enabled = false;
             symbol1.transform.position = GameObject.Find("symbol-11").transform.position;
             symbol2.transform.position = GameObject.Find("symbol-22").transform.position;
             symbol3.transform.position = GameObject.Find("symbol-33").transform.position;

@@ -9,6 +9,6 @@ public class RandomDialogue : Interaction {
     {
         // Range with int bounds excludes the upper bound, so every index is valid. An empty array
         // throws.
-        GameManager.PlaySpeech(LanguageManager.Instance.GetTextValue(dialogues[UnityEngine.Random.Range(0,dialogues.Length)]), true);
+        GameManager.PlaySpeech(LanguageManager.Instance.GetTextValue(dialogues[Random.Range(0,dialogues.Length)]), true);
     }
 }
