@@ -99,11 +99,8 @@ public class Achivements_coin : MonoBehaviour
         }
         if (Input.touchCount > 0 && Input.GetTouch(0).phase == TouchPhase.Ended)
         {
-            Vector2 T;
-
-            T = Input.GetTouch(0).position;
             // A zero-length ray acts as a point test at the touch position in world space.
-            if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(T), Vector2.zero).collider == GetComponent<Collider2D>())
+            if (Physics2D.Raycast(Camera.main.ScreenToWorldPoint(Input.GetTouch(0).position), Vector2.zero).collider == GetComponent<Collider2D>())
             {
                 return true;
             }

@@ -76,8 +76,7 @@ public class Jewel_Colorizer : MonoBehaviour
         // rotation.z is the quaternion component, sin(angle/2), not degrees. Abs keeps each fade
         // in 0..1, so a 90° turn gives z ≈ 0.707 and a faded channel ≈ 0.29, or ≈ 0.65 where
         // halved.
-        Color newColor = new Color(1 - r, 1 - g, 1 - b);
-        s_jewel.color = newColor;
+        s_jewel.color = new Color(1 - r, 1 - g, 1 - b);
 
     }
 }

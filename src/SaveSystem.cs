@@ -2,7 +2,6 @@ using System.IO;
 using UnityEngine;
 using System.Runtime.Serialization.Formatters.Binary;
 using UnityEngine.SceneManagement;
-using System.Collections.Generic;
 
 public class SaveSystem
 {
@@ -81,9 +80,7 @@ public class SaveSystem
         }
 
         VariableManager VarManager = GameManager.VarManager;
-        List<Item> inventory = GameManager.dataInv;
-
-        foreach (Item _item in inventory)
+        foreach (Item _item in GameManager.dataInv)
         {
             _item.picked = false;
             _item.used = false;
