@@ -35,9 +35,9 @@ public class CrowSitting : Interaction
         {
             GetComponent<AudioSource>().PlayOneShot(GetComponent<AudioSource>().clip, 1f);
         }
-        foreach (Sprite spr in crow)
+        foreach (Sprite frame in crow)
         {
-            GetComponent<SpriteRenderer>().sprite = spr;
+            GetComponent<SpriteRenderer>().sprite = frame;
             yield return new WaitForSeconds(time);
         }
         animating = false;      

@@ -7,8 +7,8 @@ using UnityEngine;
 /// </summary>
 public class DialScript : MonoBehaviour
 {
-    private Transform pin;
-    private PinScript ppin;
+    private Transform lastSlidPin;
+    private PinScript enteringPin;
     public Interaction interaction;
 	public Interaction j;
     public AudioClip pinSound;
@@ -36,21 +36,21 @@ public class DialScript : MonoBehaviour
 
     void OnTriggerEnter2D(Collider2D col)
     {
-        ppin = col.GetComponent<PinScript>();
-        if(ppin.Slided)
+        enteringPin = col.GetComponent<PinScript>();
+        if(enteringPin.Slided)
             return;
         // A pin in the wrong order resets every pin, so the sequence starts over.
-        if(ppin.previousPin == pin || ppin.previousPin == null)
+        if(enteringPin.previousPin == lastSlidPin || enteringPin.previousPin == null)
         {
             // Moves the pin 0.2 units up its local axis to show it as slid.
             col.transform.Translate(new Vector3(0f, .2f, 0f));
-            ppin.Slided = true;
-            pin = col.transform;
+            enteringPin.Slided = true;
+            lastSlidPin = col.transform;
             SoundManager.Instance.PlaySound(pinSound,false);
             CheckPuzzle();
         }else
         {
-            pin = null;
+            lastSlidPin = null;
             GameObject[] go = GameObject.FindGameObjectsWithTag("Pin");
             foreach(GameObject g in go)
             {

@@ -10,11 +10,11 @@ using UnityEngine.EventSystems;
 /// the first Awake runs.
 /// </summary>
 public class HUD : MonoBehaviour, IPointerUpHandler {
-   static HUD i = null;
+   static HUD instance = null;
 
    public static HUD Instance {
       get {
-         return i;
+         return instance;
       }
    }
 
@@ -46,7 +46,7 @@ public class HUD : MonoBehaviour, IPointerUpHandler {
    void Awake () {
       // The label is read from the saved coin count once here; after that only UpdateScore changes
       // it.
-      i = this;
+      instance = this;
       GetComponent<Text>().text = "Collected Coins : " + GameManager.VarManager.GetInt("CollectedCoins");
    }
 

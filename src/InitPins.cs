@@ -9,13 +9,13 @@ public class InitPins : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 
-        float j = -165f+360;
+        float angle = -165f+360;
 
         for (int i = 0; i < 12; i++)
         {
-            GameObject g = (GameObject)Instantiate(gameobj);
-            g.transform.rotation = Quaternion.Euler(0, 0, j);
-            j += 30f;
+            GameObject g = Instantiate(gameobj);
+            g.transform.rotation = Quaternion.Euler(0, 0, angle);
+            angle += 30f;
         }
 	}
 	

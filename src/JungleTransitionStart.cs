@@ -13,8 +13,8 @@ public class JungleTransitionStart : MonoBehaviour {
 		if(!GameManager.VarManager.GetBool ("TransitionSceneDone"))
 		{
 			// The items are copied before Clear, so the list is not changed while the loop runs.
-			foreach (var item1 in GameManager.inventory.items) {
-				GameManager.inventory.newItems.Add (item1);
+			foreach (var item in GameManager.inventory.items) {
+				GameManager.inventory.newItems.Add (item);
 			}
 
 			GameManager.inventory.items.Clear ();

@@ -61,7 +61,7 @@ public class PlayConversation : MonoBehaviour
 		}
 	}
 
-    bool RoutineRunning()
+    bool RoutineIdle()
     {
 		if (!running)
 			return true;

@@ -50,7 +50,7 @@ public class PlayMusic : MonoBehaviour {
 
 		PlayBGM(audioclip);
 
-		Invoke("StopSound", 100);
+		Invoke("StartMusic", 100);
 
 	}
 
@@ -111,19 +111,19 @@ public class PlayMusic : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// PlaySound fades out and StopSound restarts the default clip. Each schedules the other 100 s
+	/// StopMusic fades out and StartMusic restarts the default clip. Each schedules the other 100 s
 	/// later, so music alternates 100 s on and 100 s off.
 	/// </summary>
-	void PlaySound()
+	void StopMusic()
 		{
 			StopBGM();
-			Invoke("StopSound", 100);
+			Invoke("StartMusic", 100);
 		}
 
-	void StopSound()
+	void StartMusic()
 		{
 	    PlayBGM(audioclip);
-			Invoke("PlaySound", 100);
+			Invoke("StopMusic", 100);
 		}
 
 }

@@ -23,8 +23,7 @@ public class ResetGame : Interaction {
 
         GlobalVaribalManager g = Resources.Load<GlobalVaribalManager>("Global Varibal Manager");
 
-        InvDatabase i =  r.inventoryManager;
-        foreach(Item item in i.items)
+        foreach(Item item in r.inventoryManager.items)
         {
             item.picked = false;
             item.used = false;
@@ -37,11 +36,11 @@ public class ResetGame : Interaction {
         }
 
         // Every variable returns to false, 0 and an empty string.
-        foreach (Variable bgv in r.varManager.vars)
+        foreach (Variable v in r.varManager.vars)
         {
-            bgv.boolValue = false;
-            bgv.intValue = 0;
-            bgv.stringValue = string.Empty;
+            v.boolValue = false;
+            v.intValue = 0;
+            v.stringValue = string.Empty;
         }
 
 

@@ -34,11 +34,11 @@ public class Rotateknob : MonoBehaviour {
 		if(GameManager.VarManager.GetBool("StorePuzzleDone")){return;}
 
 		if(Input.GetMouseButtonDown(0)){ //right btn is 1
-			rotateTile ();
+			rotateKnob ();
 			print (i);
 		}
 	}
-	void rotateTile(){
+	void rotateKnob(){
 		i = i + 45;
 		transform.DORotate (new Vector3 (0f, 0f, i), 0.2f);
 		if(PlayerPrefs.GetString("SFX")!="Off"){

@@ -27,29 +27,29 @@ public class SizeChange : MonoBehaviour
 			slot.GetComponent<Image>().enabled = false;
 
 		}
-		var vector2 = GetComponent<RectTransform>().sizeDelta;//slotları 98 tene özel olarak ayrıcaz 
+		var size = GetComponent<RectTransform>().sizeDelta;//slotları 98 tene özel olarak ayrıcaz 
 		int counter = 0;
 		// Each item widens the strip by 98 units and the height stays 98; three items give a width
 		// of 294.
-		int sizeIncrease = 98;
+		int width = 98;
 		// Needs at least one child slot per inventory item, because GetChild is called with the
 		// running item index.
 		foreach (Item item in GameManager.inventory.items)
 		{
 			var child = transform.GetChild(counter).gameObject;
-				vector2 = new Vector2(sizeIncrease, 98);
-				GetComponent<RectTransform>().sizeDelta = vector2;
+				size = new Vector2(width, 98);
+				GetComponent<RectTransform>().sizeDelta = size;
 				child.GetComponent<Image>().sprite = item.icon;
 				child.GetComponent<testSlot>().slotItem = item;
 				child.GetComponent<Image>().enabled = true;
-				sizeIncrease += 98;
+				width += 98;
 				counter++;
 		}
 	}
 
 	public void InitInventory()
 	{
-		var vector2 = GetComponent<RectTransform>().sizeDelta;//image size change 
+		var size = GetComponent<RectTransform>().sizeDelta;//image size change 
 		for (int i = 0; i < transform.childCount; i++)// inventorye itemslerin enabled imageleri false yapıper
 		{
 			var slot = transform.GetChild(i).gameObject;
@@ -57,17 +57,17 @@ public class SizeChange : MonoBehaviour
 			slot.GetComponent<Image>().enabled = false;
 
 		}
-		int sizeIncrease = 98;
+		int width = 98;
 		int counter = 0;
 		foreach (Item item in GameManager.inventory.items)
 		{
 			var child = transform.GetChild(counter).gameObject;
-			vector2 = new Vector2(sizeIncrease, 98);
-			GetComponent<RectTransform>().sizeDelta = vector2;
+			size = new Vector2(width, 98);
+			GetComponent<RectTransform>().sizeDelta = size;
 			child.GetComponent<Image>().enabled = true;
 			child.GetComponent<Image>().sprite = item.icon;
 			child.GetComponent<testSlot>().slotItem = item;
-			sizeIncrease += 98;
+			width += 98;
 			counter++;
 		}
 	}
