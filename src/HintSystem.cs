@@ -472,16 +472,16 @@ public class HintSystem
                         }
                         else
                         {
-                            // Holding the lens while undecoded gives the same decode hint as line
-                            // 437.
+                            // Holding the lens while undecoded gives the same decode hint as holding
+                            // all three jewels does above.
                             if (GameManager.inventory.Contains("Lense"))
                             {
                                 GameManager.hintText.SetText(LanguageManager.Instance.GetTextValue("Hint.Devilwood.DecodeSymbols"));
                             }
                             else
                             {
-                                // The mailbox, house and cabinet chain here matches the chain at
-                                // line 502. A change to one should go to both.
+                                // The mailbox, house and cabinet chain here matches the chain under
+                                // //CabinetHints below. A change to one should go to both.
                                 if (GameManager.VarManager.GetBool("MailBoxOpened"))
                                 {
                                     if (GameManager.VarManager.GetBool("MaxHouseOpened"))

@@ -9,7 +9,7 @@ public class OlsonEdgeRoomStart : MonoBehaviour {
 		GA_Start.Instance.ScreenLog("Olson Terrace scene");
 		GameManager.TurnOnMenu("HelpButton", 0.2f);
 		if (GameManager.VarManager.GetBool("RopeLadderDone"))
-			ladderGrill.color = new Color (1, 1, 1, 1);
+			ladderGrill.color = Color.white;
 		
 	}
 

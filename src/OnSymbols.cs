@@ -15,7 +15,7 @@ public class OnSymbols : Interaction {
 		{
 		case "Lense":
                 GameManager.inventory.RemoveItem ("Lense");
-                symobols.color = new Color (1, 1, 1, 1);
+                symobols.color = Color.white;
                 GameManager.VarManager.SetBool ("SymbolsDecoded", true);
 			    symbols.TurnOff ();
 			    symbols.GetComponent<BoxCollider2D> ().enabled = false;

@@ -19,7 +19,7 @@ public class TurnOnHintUI : MonoBehaviour, IPointerClickHandler {
         // One hint per use: the flag and the button are cleared, and ReEnableHint runs on
         // GameManager.i 90 seconds later.
         if(HintSystem.hint) {
-            GA_Start.Instance.CustomEventLog("Hint","hint button click", 0L);
+            GA_Start.Instance.CustomEventLog("Hint","hint button click", 0);
             print(GameManager.VarManager.state+":"+GameManager.VarManager.GetInt("HintItr"));
             HintSystem.hint = false;
             GetComponent<UnityEngine.UI.Button>().interactable = false;
